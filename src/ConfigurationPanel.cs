@@ -1,0 +1,147 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace WindowsFormsApplication1
+{
+    public partial class ConfigurationPanel : Form
+    {
+        /*
+         * This constructor is only used by the visual studio Forms 
+         * viewer. Once the program runs, another constructor is 
+         * called instead.
+         */
+        public ConfigurationPanel()
+        {
+            InitializeComponent();
+        }
+        private void done()
+        {
+            // Hide keeps the form and its handlers alive for reuse. Call selectButtons again
+            // before showing it, or Cancel restores the values saved earlier.
+            this.Hide();
+        }
+
+        private bridgeSensorPanel parentPanel;
+        private string revertDisplayType;
+        private string revertDisplayFormat;
+        private string revertComputationalMethod;
+
+        /*
+         * This is the Constructor that should be used while the
+         * program is running.
+         */
+        public ConfigurationPanel(bridgeSensorPanel parentPanel)
+        {
+            InitializeComponent();
+            this.parentPanel = parentPanel;
+            selectButtons();
+        }
+        /*
+         * Selects buttons according to the channel settings
+         * held by the parent panel
+         */
+        public void selectButtons()
+        {
+            // The old value is saved before any Select call, because selecting a button can raise
+            // its CheckedChanged handler, which writes to this same slot.
+            this.revertDisplayType = parentPanel.chL[parentPanel.getDisplayChannelNumber(), 204];
+            // Slot 204 holds "true" for Immediate. Any other value selects Average.
+            if (parentPanel.chL[parentPanel.getDisplayChannelNumber(), 204] == "true")
+            {
+                selectImmediate.Select();
+            }
+            else
+            {
+                selectAverage.Select();
+            }
+            this.revertDisplayFormat = parentPanel.chL[parentPanel.getDisplayChannelNumber(), 126];
+            // Slot 126 holds the Text of the chosen format button, so changing a button's Text
+            // changes the stored value. An unrecognised value falls back to Units.
+            if (parentPanel.chL[parentPanel.getDisplayChannelNumber(), 126] == displayCode.Text)
+            {
+                displayCode.Select();
+            }
+            else if (parentPanel.chL[parentPanel.getDisplayChannelNumber(), 126] == displayMilliVolts.Text)
+            {
+                displayMilliVolts.Select();
+            }
+            else
+            {
+                displayUnits.Select();
+            }
+            this.revertComputationalMethod = parentPanel.chL[parentPanel.getDisplayChannelNumber(), 90];
+            // Slot 90 holds "true" for the button labelled Theoretical. Anything else selects
+            // Calibrated.
+            if (parentPanel.chL[parentPanel.getDisplayChannelNumber(), 90] == "true")
+            {
+                selectLookup.Select();
+            }
+            else
+            {
+                selectCompute.Select();
+            }
+        }
+
+        private void selectAverage_CheckedChanged(object sender, EventArgs e)
+        {
+            this.parentPanel.chL[parentPanel.getDisplayChannelNumber(), 204] = "false";
+        }
+
+        private void selectImmediate_CheckedChanged(object sender, EventArgs e)
+        {
+            this.parentPanel.chL[parentPanel.getDisplayChannelNumber(), 204] = "true";
+        }
+
+        private void displayUnits_CheckedChanged(object sender, EventArgs e)
+        {
+            // Format changes redraw the channel labels at once, while type and method changes only
+            // store the setting.
+            this.parentPanel.chL[parentPanel.getDisplayChannelNumber(), 126] = this.displayUnits.Text;
+            this.parentPanel.displayChMeasurementLabels(parentPanel.getDisplayChannelNumber());
+        }
+
+        private void displayMilliVolts_CheckedChanged(object sender, EventArgs e)
+        {
+            this.parentPanel.chL[parentPanel.getDisplayChannelNumber(), 126] = this.displayMilliVolts.Text;
+            this.parentPanel.displayChMeasurementLabels(parentPanel.getDisplayChannelNumber());
+        }
+
+        private void displayCode_CheckedChanged(object sender, EventArgs e)
+        {
+            this.parentPanel.chL[parentPanel.getDisplayChannelNumber(), 126] = this.displayCode.Text;
+            this.parentPanel.displayChMeasurementLabels(parentPanel.getDisplayChannelNumber());
+        }
+
+        private void doneButton_Click(object sender, EventArgs e)
+        {
+            this.done();
+        }
+
+        private void selectCompute_CheckedChanged(object sender, EventArgs e)
+        {
+            this.parentPanel.chL[parentPanel.getDisplayChannelNumber(), 90] = "false";
+        }
+
+        private void lookupTable_CheckedChanged(object sender, EventArgs e)
+        {
+            this.parentPanel.chL[parentPanel.getDisplayChannelNumber(), 90] = "true";
+        }
+
+        private void applyButton_Click(object sender, EventArgs e)
+        {
+            this.parentPanel.displayChMeasurementLabels(parentPanel.getDisplayChannelNumber());
+        }
+
+        private void cancelButton_Click(object sender, EventArgs e)
+        {
+            // Restores the three strings saved in selectButtons into whichever channel is
+            // displayed now.
+            this.parentPanel.chL[parentPanel.getDisplayChannelNumber(), 204] = this.revertDisplayType;
+            this.parentPanel.chL[parentPanel.getDisplayChannelNumber(), 126] = this.revertDisplayFormat;
+            this.parentPanel.chL[parentPanel.getDisplayChannelNumber(), 90] = this.revertComputationalMethod;
+            done();
+        }
+    }
+}

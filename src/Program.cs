@@ -1,0 +1,20 @@
+using System;
+using System.Windows.Forms;
+
+namespace WindowsFormsApplication1
+{
+    static class Program
+    {
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            // Runs the message loop until the bridgeSensorPanel main form closes.
+            Application.Run(new bridgeSensorPanel());
+        }
+    }
+}
