@@ -1,0 +1,165 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using WaveVisionHardwareInterface;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace WindowsFormsApplication1.Tests
+{
+    /// <summary>
+    /// Starts the panel as Program.Main does, in a fresh folder holding the shipped files, on a board
+    /// file for the hardware stand-in, and drives its controls and dialogs.
+    /// </summary>
+    static class Bench
+    {
+        public static readonly string BoardFile = Path.Combine(Path.GetTempPath(), "wv_board_" + Process.GetCurrentProcess().Id + ".txt");
+        public static readonly string ShippedBoard = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "board.txt"));
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+        static Bench()
+        {
+            Environment.SetEnvironmentVariable("WV_BOARD", BoardFile);
+        }
+
+        public static THardwareInterface Hardware
+        {
+            get { return (THardwareInterface)typeof(bridgeSensorPanel).GetField("HWInstance", Any).GetValue(null); }
+        }
+
+        /// <summary>
+        /// Writes the board file and autoload.txt (the shipped one, then the given lines, which
+        /// override it) into a new working folder, and opens the panel there.
+        /// </summary>
+        public static bridgeSensorPanel Start(string board, params string[] settings)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "sspcp_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            foreach (string name in new[] { "autoload.txt", "type_K.txt", "SmallRedLed.png", "SmallGreenLed.png", "SmallGreyLed.png", "SmallOrangeLed.png" }) {
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name), Path.Combine(dir, name));
+            }
+            File.AppendAllLines(Path.Combine(dir, "autoload.txt"), settings);
+            Environment.CurrentDirectory = dir;
+            File.WriteAllText(BoardFile, board);
+            Hardware.OpenHardware();
+            bridgeSensorPanel panel = new bridgeSensorPanel();
+            panel.Show();
+            Pump(100);
+            return panel;
+        }
+
+        public static void Pump(int milliseconds)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (watch.ElapsedMilliseconds < milliseconds) {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>Processes window messages until the condition holds; fails after the time-out.</summary>
+        public static void Until(Func<bool> condition, int milliseconds = 15000)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!condition()) {
+                Assert.True(watch.ElapsedMilliseconds < milliseconds, "timed out");
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        public static T Get<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, Any).GetValue(owner);
+        }
+
+        public static object Call(object owner, string method, params object[] arguments)
+        {
+            return owner.GetType().GetMethod(method, Any).Invoke(owner, arguments);
+        }
+
+        public static string Text(Form form, string control)
+        {
+            return Get<Control>(form, control).Text;
+        }
+
+        public static void Click(Form form, string button)
+        {
+            Get<Button>(form, button).PerformClick();
+        }
+
+        public static void Raise(object control, string handler)
+        {
+            Call(control, handler, EventArgs.Empty);
+        }
+
+        public static string Setting(bridgeSensorPanel panel, int ch, bridgeSensorPanel.channelLabelPositions token)
+        {
+            return panel.chL[ch, (int)token];
+        }
+
+        /// <summary>
+        /// Answers every modal window that opens while the action runs: each message box or dialog
+        /// is handed to the answer, whose text is kept in Shown, and then closed by the button the
+        /// answer names (or by Cancel or OK).
+        /// </summary>
+        public static List<string> Answering(Action action, Func<Form, string> answer)
+        {
+            List<string> shown = new List<string>();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) {
+                    if (form.Visible && form.Modal) {
+                        FieldInfo message = form.GetType().GetField("msgbox_text", Any);
+                        shown.Add(message != null ? (string)message.GetValue(form) : form.Text);
+                        string button = answer(form);
+                        if (button != null) {
+                            Button target = AllControls(form).OfType<Button>().FirstOrDefault(b => b.Text == button || b.Name == button);
+                            target.PerformClick();
+                        }
+                    }
+                }
+            };
+            timer.Start();
+            try {
+                action();
+            }
+            finally {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return shown;
+        }
+
+        /// <summary>Runs the action and closes each message box it shows with OK; returns their texts.</summary>
+        public static List<string> Messages(Action action)
+        {
+            return Answering(action, form => "OK");
+        }
+
+        static IEnumerable<Control> AllControls(Control parent)
+        {
+            foreach (Control child in parent.Controls) {
+                yield return child;
+                foreach (Control grandChild in AllControls(child)) {
+                    yield return grandChild;
+                }
+            }
+        }
+
+        public static void Close(bridgeSensorPanel panel)
+        {
+            if (Get<bool>(panel, "measuring")) {
+                Click(panel, "startButton");
+            }
+            panel.Dispose();
+        }
+    }
+}
