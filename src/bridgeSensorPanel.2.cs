@@ -1721,7 +1721,7 @@ namespace WindowsFormsApplication1
             int maxPastSamples = 0;
 
             foreach (int ch in boardChannels) {
-                int depth = Convert.ToInt32(chL[0, (int)channelLabelPositions.DATA_DEPTH]);
+                int depth = Convert.ToInt32(chL[ch, (int)channelLabelPositions.DATA_DEPTH]);
                 lookupTableOpen[ch] = false;
                 if (depth > maxPastSamples) {
                     maxPastSamples = depth;
@@ -1731,15 +1731,14 @@ namespace WindowsFormsApplication1
             int[] errorCount = new int[4];
             recordDepth = new int[4];
             int[] currIndex = new int[4];
-            // rawData is sized from channel 0's DATA_DEPTH only, so no channel may use a larger
-            // DATA_DEPTH than channel 0.
+            // rawData is sized from the largest DATA_DEPTH of all channels.
             int[,] rawData = new int[4, maxPastSamples];
             bool[] haveHistory = new bool[4];
             string[] invalidDataSubstr = new string[4];
 
             // Also clears recordDepth, so nothing is pending when recording first starts.
             foreach (int ch in boardChannels) {
-                int depth = Convert.ToInt32(chL[0, (int)channelLabelPositions.DATA_DEPTH]);
+                int depth = Convert.ToInt32(chL[ch, (int)channelLabelPositions.DATA_DEPTH]);
                 lookupTableOpen[ch] = false;
                 recordDepth[ch] = 0;
                 if (depth > maxPastSamples) {
@@ -1858,7 +1857,7 @@ namespace WindowsFormsApplication1
                                     }
                                     else
                                     {
-                                        value <<= linearInt;
+                                        value <<= -linearInt;
                                     }
                                 }
                             }

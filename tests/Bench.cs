@@ -28,6 +28,16 @@ namespace WindowsFormsApplication1.Tests
             Environment.SetEnvironmentVariable("WV_BOARD", BoardFile);
         }
 
+        /// <summary>A named board whose channels 1 to 4 read the given register values in turn.</summary>
+        public static string Board(params string[] registers)
+        {
+            string board = "board TestBoard\ndevice TestAdc\ntext * BOARD_NAME TestBoard\n";
+            for (int ch = 0; ch < registers.Length; ch++) {
+                board += "register " + (256 + ch) + " " + registers[ch] + "\n";
+            }
+            return board;
+        }
+
         public static THardwareInterface Hardware
         {
             get { return (THardwareInterface)typeof(bridgeSensorPanel).GetField("HWInstance", Any).GetValue(null); }
@@ -89,6 +99,23 @@ namespace WindowsFormsApplication1.Tests
             return Get<Control>(form, control).Text;
         }
 
+        public static string Value(bridgeSensorPanel panel, int ch)
+        {
+            return Text(panel, "ch" + (ch + 1) + "SensorValue");
+        }
+
+        /// <summary>Starts measuring and waits until every channel shows the expected text.</summary>
+        public static void Measure(bridgeSensorPanel panel, params string[] expected)
+        {
+            Click(panel, "startButton");
+            Func<string> shown = () => String.Join(" | ", Enumerable.Range(0, expected.Length).Select(ch => expected[ch] == null ? null : Value(panel, ch)));
+            Stopwatch watch = Stopwatch.StartNew();
+            while (shown() != String.Join(" | ", expected) && watch.ElapsedMilliseconds < 15000) {
+                Pump(20);
+            }
+            Assert.Equal(String.Join(" | ", expected), shown());
+        }
+
         public static void Click(Form form, string button)
         {
             Get<Button>(form, button).PerformClick();
@@ -105,26 +132,37 @@ namespace WindowsFormsApplication1.Tests
         }
 
         /// <summary>
-        /// Answers every modal window that opens while the action runs: each message box or dialog
-        /// is handed to the answer, whose text is kept in Shown, and then closed by the button the
-        /// answer names (or by Cancel or OK).
+        /// Answers every modal window that opens while the action runs, the newest first: each
+        /// message box or dialog is handed to the answer, its text is kept in the returned list, and
+        /// it is then closed by the button whose text or name the answer returns (none for null).
         /// </summary>
         public static List<string> Answering(Action action, Func<Form, string> answer)
         {
             List<string> shown = new List<string>();
+            HashSet<Form> answering = new HashSet<Form>();
+            Exception failure = null;
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 50;
             timer.Tick += delegate {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) {
-                    if (form.Visible && form.Modal) {
-                        FieldInfo message = form.GetType().GetField("msgbox_text", Any);
-                        shown.Add(message != null ? (string)message.GetValue(form) : form.Text);
-                        string button = answer(form);
-                        if (button != null) {
-                            Button target = AllControls(form).OfType<Button>().FirstOrDefault(b => b.Text == button || b.Name == button);
-                            target.PerformClick();
-                        }
+                Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                if (form == null || answering.Contains(form)) {
+                    return;
+                }
+                answering.Add(form);
+                try {
+                    FieldInfo message = form.GetType().GetField("msgbox_text", Any);
+                    shown.Add(message != null ? (string)message.GetValue(form) : form.Text);
+                    string button = answer(form);
+                    if (button != null) {
+                        AllControls(form).OfType<Button>().First(b => b.Text == button || b.Name == button).PerformClick();
                     }
+                }
+                catch (Exception e) {
+                    failure = failure ?? e;
+                    form.DialogResult = DialogResult.Cancel;
+                }
+                finally {
+                    answering.Remove(form);
                 }
             };
             timer.Start();
@@ -134,6 +172,9 @@ namespace WindowsFormsApplication1.Tests
             finally {
                 timer.Stop();
                 timer.Dispose();
+            }
+            if (failure != null) {
+                throw new Exception("answering " + String.Join(" / ", shown), failure);
             }
             return shown;
         }
