@@ -58,6 +58,11 @@ namespace WindowsFormsApplication1.Tests
             Environment.CurrentDirectory = dir;
             File.WriteAllText(BoardFile, board);
             Hardware.OpenHardware();
+            // The recorded samples are kept in static lists, which a panel of an earlier test may
+            // have left filled.
+            foreach (FieldInfo list in typeof(bridgeSensorPanel).GetFields(Any).Where(f => f.IsStatic && f.FieldType.Name.StartsWith("List"))) {
+                ((System.Collections.IList)list.GetValue(null)).Clear();
+            }
             bridgeSensorPanel panel = new bridgeSensorPanel();
             panel.Show();
             Pump(100);
@@ -116,6 +121,24 @@ namespace WindowsFormsApplication1.Tests
             Assert.Equal(String.Join(" | ", expected), shown());
         }
 
+        /// <summary>
+        /// Runs the action the next time the channel's value text changes: the measurement thread
+        /// then waits on that channel, so every other channel is between two passes.
+        /// </summary>
+        public static void WhileShowing(bridgeSensorPanel panel, int ch, Action action)
+        {
+            Label value = Get<Label>(panel, "ch" + (ch + 1) + "SensorValue");
+            bool done = false;
+            EventHandler once = null;
+            once = delegate {
+                value.TextChanged -= once;
+                action();
+                done = true;
+            };
+            value.TextChanged += once;
+            Until(() => done);
+        }
+
         public static void Click(Form form, string button)
         {
             Get<Button>(form, button).PerformClick();
@@ -140,7 +163,24 @@ namespace WindowsFormsApplication1.Tests
         {
             List<string> shown = new List<string>();
             HashSet<Form> answering = new HashSet<Form>();
-            Exception failure = null;
+            Exception[] failure = new Exception[1];
+            System.Windows.Forms.Timer timer = Watch(answer, shown, answering, failure);
+            try {
+                action();
+            }
+            finally {
+                timer.Dispose();
+            }
+            if (failure[0] != null) {
+                throw new Exception("answering " + String.Join(" / ", shown), failure[0]);
+            }
+            return shown;
+        }
+
+        // A timer does not tick again while its own handler runs, so each answer gets a timer of
+        // its own for the windows that it opens in turn.
+        static System.Windows.Forms.Timer Watch(Func<Form, string> answer, List<string> shown, HashSet<Form> answering, Exception[] failure)
+        {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 50;
             timer.Tick += delegate {
@@ -149,6 +189,7 @@ namespace WindowsFormsApplication1.Tests
                     return;
                 }
                 answering.Add(form);
+                System.Windows.Forms.Timer inner = Watch(answer, shown, answering, failure);
                 try {
                     FieldInfo message = form.GetType().GetField("msgbox_text", Any);
                     shown.Add(message != null ? (string)message.GetValue(form) : form.Text);
@@ -158,25 +199,16 @@ namespace WindowsFormsApplication1.Tests
                     }
                 }
                 catch (Exception e) {
-                    failure = failure ?? e;
+                    failure[0] = failure[0] ?? e;
                     form.DialogResult = DialogResult.Cancel;
                 }
                 finally {
+                    inner.Dispose();
                     answering.Remove(form);
                 }
             };
             timer.Start();
-            try {
-                action();
-            }
-            finally {
-                timer.Stop();
-                timer.Dispose();
-            }
-            if (failure != null) {
-                throw new Exception("answering " + String.Join(" / ", shown), failure);
-            }
-            return shown;
+            return timer;
         }
 
         /// <summary>Runs the action and closes each message box it shows with OK; returns their texts.</summary>
