@@ -56,6 +56,12 @@ namespace WindowsFormsApplication1.Tests
             }
             File.AppendAllLines(Path.Combine(dir, "autoload.txt"), settings);
             Environment.CurrentDirectory = dir;
+            return Open(board);
+        }
+
+        /// <summary>Opens another panel in the current working folder.</summary>
+        public static bridgeSensorPanel Open(string board)
+        {
             File.WriteAllText(BoardFile, board);
             Hardware.OpenHardware();
             // The recorded samples are kept in static lists, which a panel of an earlier test may

@@ -80,6 +80,24 @@ namespace WindowsFormsApplication1.Tests
         }
 
         [Fact]
+        public void AmplifierInputComesFromReferenceGainRfRpyAndLevelShift()
+        {
+            // a 65.536 V reference reads code 2000 as 2 mV at the amplifier output
+            bridgeSensorPanel panel = Bench.Start(Bench.Board("2000", "2000", "2000", "2000"), Fast,
+                "* DISPLAY_MODE mV", "* DISPLAY_MV_AMPIN true", "* DISPLAY_DIGITS 3",
+                "* REFERENCE_VALUE 65.536", "* AMP_OUT_MILLI_CONVERSION 1", "* GAIN_VALUE 10",
+                "1 LEVEL_SHIFT 0.05", "2 LEVEL_SHIFT 0.5", "2 AMP_CONFIG 1", "3 RF 4", "3 RPY 0.5",
+                "4 DIFFERENTIAL true", "4 REF_OFFSET_VALUE 1");
+            try {
+                // 2 / 10 - 0.05; (2 - 0.5) / 10; 2 / (10 * 4 * 0.5); (2 * 2 + 1) / 10
+                Bench.Measure(panel, "0.150", "0.150", "0.100", "0.500");
+            }
+            finally {
+                Bench.Close(panel);
+            }
+        }
+
+        [Fact]
         public void TableLookupInterpolatesBetweenRowsAndClampsAtBothEnds()
         {
             // gain 10 and a 65.536 V reference read one code as 0.1 uV at the amplifier input
