@@ -1748,13 +1748,13 @@ namespace WindowsFormsApplication1
 
             while (true)
             {
-                // Without hardware the thread sleeps a second while holding locker, so a connect
-                // event can wait up to that long before it reopens the board.
+                // Without hardware the thread looks again a second later. It waits with locker
+                // released, so a connect event can take it and reopen the board.
                 lock (locker)
                 {
                     if (!hardwarePresent)
                     {
-                        Thread.Sleep(1000);
+                        Monitor.Wait(locker, 1000);
                         continue;
                     }
                 }

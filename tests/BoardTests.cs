@@ -1,0 +1,124 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using CLP = WindowsFormsApplication1.bridgeSensorPanel.channelLabelPositions;
+
+namespace WindowsFormsApplication1.Tests
+{
+    public class BoardTests
+    {
+        const string Unnamed = "board TestBoard\ndevice TestAdc\nunnamed\ntext 1 CHANNEL_NAME probe\n";
+
+        static string[] Listed(Form dialog)
+        {
+            return Bench.Get<ComboBox>(dialog, "getUserBoardSelection").Items.Cast<string>().ToArray();
+        }
+
+        static string DeviceName()
+        {
+            return Bench.Hardware.HardwareInfo.BoardInfo[0].DeviceInfo[0].Name;
+        }
+
+        [Fact]
+        public void AnUnnamedBoardIsChosenFromTheSupportedDutsAndTheSavedChoiceIsUsedNextTime()
+        {
+            string board = Unnamed + "dut DUT_A First board\ndut DUT_B Second board\n";
+            string[] listed = null;
+            bridgeSensorPanel panel = null;
+            Bench.Answering(() => panel = Bench.Start(board), dialog => {
+                listed = Listed(dialog);
+                Bench.Get<ComboBox>(dialog, "getUserBoardSelection").SelectedIndex = 1;
+                return "Save";
+            });
+            try {
+                Assert.Equal(new[] { "DUT_A", "DUT_B" }, listed);
+                Assert.Equal("DUT_B", Bench.Text(panel, "boardNameLabel"));
+                Assert.Equal("Second board", Bench.Text(panel, "deviceNameLabel"));
+                Assert.Equal("[ probe ]", Bench.Text(panel, "groupBoxChannel1"));
+                Assert.Equal("DUT_B", DeviceName());
+                Assert.Equal("DUT_B", File.ReadAllLines("board_selection.txt")[0]);
+            }
+            finally {
+                Bench.Close(panel);
+            }
+
+            File.AppendAllText("autoload.txt", "* LOAD_DEVICE_CFG true\n");
+            File.WriteAllText("DUT_B.txt", "* GAIN_VALUE 7\n");
+            List<string> shown = Bench.Messages(() => panel = Bench.Open(board));
+            try {
+                Assert.Empty(shown);
+                Assert.Equal("DUT_B", DeviceName());
+                Assert.Equal("7", Bench.Setting(panel, 0, CLP.GAIN_VALUE));
+                ToolStripMenuItem reset = Bench.Get<ToolStripMenuItem>(panel, "resetToolStripMenuItem");
+                Assert.True(reset.Enabled);
+                Bench.Answering(reset.PerformClick, form => "Yes");
+                Assert.False(File.Exists("board_selection.txt"));
+                Assert.False(reset.Enabled);
+            }
+            finally {
+                Bench.Close(panel);
+            }
+        }
+
+        [Fact]
+        public void CancellingTheBoardChoiceFromTheBuiltInListChangesNothing()
+        {
+            string[] listed = null;
+            bridgeSensorPanel panel = null;
+            Bench.Answering(() => panel = Bench.Start(Unnamed), dialog => {
+                listed = Listed(dialog);
+                return "Cancel";
+            });
+            try {
+                Assert.Equal(6, listed.Length);
+                Assert.Equal("SP1202S01RB", listed[1]);
+                Assert.Equal("", Bench.Setting(panel, 0, CLP.BOARD_NAME));
+                Assert.True(Bench.Hardware.UnnamedDUTAttached);
+                Assert.False(File.Exists("board_selection.txt"));
+                Assert.False(Bench.Get<GroupBox>(panel, "groupBoxControls").Enabled);
+            }
+            finally {
+                Bench.Close(panel);
+            }
+        }
+
+        [Fact]
+        public void AboutShowsBoardDeviceVersionAndBuild()
+        {
+            bridgeSensorPanel panel = Bench.Start(Bench.ShippedBoard, "* BUILD 42");
+            try {
+                string about = Bench.Messages(Bench.Get<ToolStripMenuItem>(panel, "aboutToolStripMenuItem").PerformClick).Single();
+                Assert.StartsWith("Board:\tSP1202S01RB\r\nDevice:\tADC16\r\nVersion:\t100812.01\r\nBuild:\t42\r\n", about);
+            }
+            finally {
+                Bench.Close(panel);
+            }
+        }
+
+        [Fact]
+        public void UnpluggingDisablesThePanelAndPluggingInReappliesAutoload()
+        {
+            bridgeSensorPanel panel = Bench.Start(Bench.ShippedBoard);
+            try {
+                GroupBox controls = Bench.Get<GroupBox>(panel, "groupBoxControls");
+                Bench.Get<TextBox>(panel, "gainValue").Text = "55";
+                Assert.Equal("55", Bench.Setting(panel, 0, CLP.GAIN_VALUE));
+                File.Delete(Bench.BoardFile);
+                Bench.Until(() => !controls.Enabled);
+                Assert.Equal("No Board Connected", Bench.Text(panel, "boardNameLabel"));
+                string about = Bench.Messages(Bench.Get<ToolStripMenuItem>(panel, "aboutToolStripMenuItem").PerformClick).Single();
+                Assert.StartsWith("Board:\tNoHwBoard\r\nDevice:\tNoHwdevice\r\n", about);
+                File.WriteAllText(Bench.BoardFile, Bench.ShippedBoard);
+                Bench.Until(() => controls.Enabled);
+                Assert.Equal("SP1202S01RB", Bench.Text(panel, "boardNameLabel"));
+                Assert.Equal("100", Bench.Setting(panel, 0, CLP.GAIN_VALUE));
+                Assert.Equal("100", Bench.Text(panel, "gainValue"));
+            }
+            finally {
+                Bench.Close(panel);
+            }
+        }
+    }
+}
