@@ -317,6 +317,7 @@ namespace WindowsFormsApplication1
             this.ch4SensorUnits.TabIndex = 26;
             this.ch4SensorUnits.Text = "units";
             this.ch4SensorUnits.TextAlign = System.Drawing.ContentAlignment.TopRight;
+            this.ch4SensorUnits.Click += new System.EventHandler(this.ch4SensorUnits_Click);
             // 
             // ch4SensorValue
             // 
@@ -413,6 +414,7 @@ namespace WindowsFormsApplication1
             this.ch3SensorName.TabIndex = 23;
             this.ch3SensorName.Text = "quantity";
             this.ch3SensorName.TextAlign = System.Drawing.ContentAlignment.TopRight;
+            this.ch3SensorName.Click += new System.EventHandler(this.ch3SensorLabel_Click);
             // 
             // groupBoxChannel2
             // 
@@ -478,6 +480,7 @@ namespace WindowsFormsApplication1
             this.ch2SensorName.TabIndex = 22;
             this.ch2SensorName.Text = "quantity";
             this.ch2SensorName.TextAlign = System.Drawing.ContentAlignment.TopRight;
+            this.ch2SensorName.Click += new System.EventHandler(this.ch2Name_Click);
             // 
             // groupBoxChannel1
             // 
@@ -543,6 +546,7 @@ namespace WindowsFormsApplication1
             this.ch1SensorName.TabIndex = 21;
             this.ch1SensorName.Text = "quantity";
             this.ch1SensorName.TextAlign = System.Drawing.ContentAlignment.TopRight;
+            this.ch1SensorName.Click += new System.EventHandler(this.ch1Name_Click);
             // 
             // groupBoxControls
             // 

@@ -155,6 +155,13 @@ namespace WindowsFormsApplication1.Tests
             Call(control, handler, EventArgs.Empty);
         }
 
+        /// <summary>Applies script lines the way File -> Load does, without rebuilding the panel.</summary>
+        public static void Apply(bridgeSensorPanel panel, params string[] lines)
+        {
+            File.WriteAllLines("applied.txt", lines);
+            Call(panel, "loadCLPFromFile", "applied.txt");
+        }
+
         public static string Setting(bridgeSensorPanel panel, int ch, bridgeSensorPanel.channelLabelPositions token)
         {
             return panel.chL[ch, (int)token];
