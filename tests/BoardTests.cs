@@ -85,6 +85,20 @@ namespace WindowsFormsApplication1.Tests
         }
 
         [Fact]
+        public void WithoutABoardThePanelIsDisabledAndAboutShowsNoBoard()
+        {
+            bridgeSensorPanel panel = Bench.Start("");
+            try {
+                Assert.False(Bench.Get<GroupBox>(panel, "groupBoxSensorMeasurements").Enabled);
+                string about = Bench.Messages(Bench.Get<ToolStripMenuItem>(panel, "aboutToolStripMenuItem").PerformClick).Single();
+                Assert.StartsWith("Board:\tNoHwBoard\r\nDevice:\tNoHwdevice\r\n", about);
+            }
+            finally {
+                Bench.Close(panel);
+            }
+        }
+
+        [Fact]
         public void AboutShowsBoardDeviceVersionAndBuild()
         {
             bridgeSensorPanel panel = Bench.Start(Bench.ShippedBoard, "* BUILD 42");
@@ -108,8 +122,6 @@ namespace WindowsFormsApplication1.Tests
                 File.Delete(Bench.BoardFile);
                 Bench.Until(() => !controls.Enabled);
                 Assert.Equal("No Board Connected", Bench.Text(panel, "boardNameLabel"));
-                string about = Bench.Messages(Bench.Get<ToolStripMenuItem>(panel, "aboutToolStripMenuItem").PerformClick).Single();
-                Assert.StartsWith("Board:\tNoHwBoard\r\nDevice:\tNoHwdevice\r\n", about);
                 File.WriteAllText(Bench.BoardFile, Bench.ShippedBoard);
                 Bench.Until(() => controls.Enabled);
                 Assert.Equal("SP1202S01RB", Bench.Text(panel, "boardNameLabel"));
