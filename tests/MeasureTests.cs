@@ -62,6 +62,23 @@ namespace WindowsFormsApplication1.Tests
         }
 
         [Fact]
+        public void PrereadsAreDiscardedBeforeTheReadThatCounts()
+        {
+            bridgeSensorPanel panel = Bench.Start(Bench.Board("1 2 3"), Fast, "* DISPLAY_MODE Code", "* DATA_DEPTH 1",
+                "1 NUMBER_PREREADS 2", "2 CHANNEL_ENABLED false", "3 CHANNEL_ENABLED false", "4 CHANNEL_ENABLED false");
+            try {
+                List<string> shown = new List<string>();
+                Bench.Get<Label>(panel, "ch1SensorValue").TextChanged += (sender, e) => shown.Add(Bench.Value(panel, 0));
+                Bench.Measure(panel, "3");
+                Bench.Pump(300);
+                Assert.Equal(new[] { "3" }, shown);
+            }
+            finally {
+                Bench.Close(panel);
+            }
+        }
+
+        [Fact]
         public void OutOfRangeCodesKeepTheTextUntilRedLedDelayFailuresThenShowDots()
         {
             bridgeSensorPanel panel = Bench.Start(Bench.Board("500 5000 5000 5000 5000 5000"), Fast,
