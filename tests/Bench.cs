@@ -115,6 +115,14 @@ namespace WindowsFormsApplication1.Tests
             return Text(panel, "ch" + (ch + 1) + "SensorValue");
         }
 
+        /// <summary>Collects every text that the channel's value label shows from now on.</summary>
+        public static List<string> Shown(bridgeSensorPanel panel, int ch)
+        {
+            List<string> shown = new List<string>();
+            Get<Label>(panel, "ch" + (ch + 1) + "SensorValue").TextChanged += (sender, e) => shown.Add(Value(panel, ch));
+            return shown;
+        }
+
         /// <summary>Starts measuring and waits until every channel shows the expected text.</summary>
         public static void Measure(bridgeSensorPanel panel, params string[] expected)
         {
@@ -148,11 +156,6 @@ namespace WindowsFormsApplication1.Tests
         public static void Click(Form form, string button)
         {
             Get<Button>(form, button).PerformClick();
-        }
-
-        public static void Raise(object control, string handler)
-        {
-            Call(control, handler, EventArgs.Empty);
         }
 
         /// <summary>Applies script lines the way File -> Load does, without rebuilding the panel.</summary>

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Windows.Forms;
 using Xunit;
 
 namespace WindowsFormsApplication1.Tests
@@ -48,8 +47,7 @@ namespace WindowsFormsApplication1.Tests
             bridgeSensorPanel panel = Bench.Start(Bench.Board("100 104", "100 104", "40000", "100 100 100 100 100 100 100 180"), Fast,
                 "* DISPLAY_MODE Code", "2 IMMEDIATE_MODE true", "3 RESOLUTION_VALUE 12", "4 DATA_DEPTH 8");
             try {
-                List<string> immediate = new List<string>();
-                Bench.Get<Label>(panel, "ch2SensorValue").TextChanged += (sender, e) => immediate.Add(Bench.Value(panel, 1));
+                List<string> immediate = Bench.Shown(panel, 1);
                 Bench.Measure(panel, "102", null, "2500", "110");
                 Bench.Pump(300);
                 Assert.Equal("102", Bench.Value(panel, 0));
@@ -67,8 +65,7 @@ namespace WindowsFormsApplication1.Tests
             bridgeSensorPanel panel = Bench.Start(Bench.Board("1 2 3"), Fast, "* DISPLAY_MODE Code", "* DATA_DEPTH 1",
                 "1 NUMBER_PREREADS 2", "2 CHANNEL_ENABLED false", "3 CHANNEL_ENABLED false", "4 CHANNEL_ENABLED false");
             try {
-                List<string> shown = new List<string>();
-                Bench.Get<Label>(panel, "ch1SensorValue").TextChanged += (sender, e) => shown.Add(Bench.Value(panel, 0));
+                List<string> shown = Bench.Shown(panel, 0);
                 Bench.Measure(panel, "3");
                 Bench.Pump(300);
                 Assert.Equal(new[] { "3" }, shown);
@@ -85,8 +82,7 @@ namespace WindowsFormsApplication1.Tests
                 "* DISPLAY_MODE Code", "* DATA_DEPTH 1", "* CODE_VALID_MAX 1000", "* RED_LED_DELAY 2",
                 "2 CHANNEL_ENABLED false", "3 CHANNEL_ENABLED false", "4 CHANNEL_ENABLED false");
             try {
-                List<string> shown = new List<string>();
-                Bench.Get<Label>(panel, "ch1SensorValue").TextChanged += (sender, e) => shown.Add(Bench.Value(panel, 0));
+                List<string> shown = Bench.Shown(panel, 0);
                 Bench.Measure(panel, "500");
                 Bench.Until(() => shown.Count >= 4);
                 Assert.Equal(new[] { "500", ". . .", "500", ". . ." }, shown.GetRange(0, 4));
