@@ -16,8 +16,7 @@ namespace WindowsFormsApplication1
         public bool IsInteger(string text)
         {
             int value;
-            return text != null && Regex.IsMatch(text, @"^[-+]?[0-9]+$") &&
-                Int32.TryParse(text, NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out value);
+            return Int32.TryParse(text, NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out value);
         }
 
         /// <summary>
