@@ -18,9 +18,11 @@ namespace WindowsFormsApplication1
         }
         private void done()
         {
-            // Hide keeps the form and its handlers alive for reuse. Call selectButtons again
-            // before showing it, or Cancel restores the values saved earlier.
-            this.Hide();
+            // Closing a dialog shown with ShowDialog does not dispose it, so the form and its
+            // handlers stay alive for reuse, and the owner is enabled again, which Hide leaves
+            // undone under Mono. Call selectButtons again before showing it, or Cancel restores
+            // the values saved earlier.
+            this.Close();
         }
 
         private bridgeSensorPanel parentPanel;

@@ -2308,15 +2308,21 @@ namespace WindowsFormsApplication1
         private delegate void SetTextCallback(int ch, string text, Bitmap Led);
         /// <summary>
         /// Updates one channel's value label and LED from any thread. Invoke runs synchronously on
-        /// the UI thread, so the measurement thread waits for it. Once the form is disposed, the
-        /// update is dropped.
+        /// the UI thread, so the measurement thread waits for it. Until the form's window belongs
+        /// to the UI thread, which START_MEASURING can outrun, Invoke would run the update on the
+        /// measurement thread itself, so it is dropped; once the form is disposed, it is dropped
+        /// too.
         /// </summary>
         private void SetText(int ch, string text, Bitmap Led)
         {
+            if (Thread.CurrentThread == chUpdateThread && !InvokeRequired)
+            {
+                return;
+            }
             // InvokeRequired required compares the thread ID of the
             // calling thread to the thread ID of the creating thread.
             // If these threads are different, it returns true.
-            if (ch1SensorValue.InvokeRequired)
+            if (InvokeRequired)
             {
                 SetTextCallback d = new SetTextCallback(SetText);
                 try

@@ -245,9 +245,8 @@ namespace WindowsFormsApplication1.Tests
 
         public static void Close(bridgeSensorPanel panel)
         {
-            if (Get<bool>(panel, "measuring")) {
-                Click(panel, "startButton");
-            }
+            // A measurement thread left running would share the board's registers with the next test.
+            Call(panel, "stop_measuring");
             panel.Dispose();
         }
     }

@@ -39,6 +39,8 @@ namespace WindowsFormsApplication1.Tests
                 Bench.Until(() => Bench.Value(panel, 0) == "1994");
                 Bench.Until(() => Bench.Value(panel, 0) == "1990");
                 Assert.Equal("4.85", Bench.Value(panel, 1));
+                Bench.Click(panel, "startButton");
+                Assert.Equal("Measure", Bench.Text(panel, "startButton"));
             }
             finally {
                 Bench.Close(panel);

@@ -24,6 +24,19 @@ namespace WindowsFormsApplication1.Tests
         }
 
         [Fact]
+        public void StartMeasuringMeasuresFromTheStart()
+        {
+            bridgeSensorPanel panel = Bench.Start(Bench.ShippedBoard, Fast, "* START_MEASURING true");
+            try {
+                Assert.Equal("Stop", Bench.Text(panel, "startButton"));
+                Bench.Until(() => Bench.Value(panel, 3) == "195.13");
+            }
+            finally {
+                Bench.Close(panel);
+            }
+        }
+
+        [Fact]
         public void CodeCorrectionsApplyInOrder()
         {
             bridgeSensorPanel panel = Bench.Start(Bench.Board("65534", "7952", "32769", "100"), Fast,
