@@ -34,6 +34,7 @@ namespace WindowsFormsApplication1.Tests
             });
             try {
                 Assert.Equal(new[] { "DUT_A", "DUT_B" }, listed);
+                Assert.True(Bench.Get<Button>(panel, "startButton").CanSelect);
                 Assert.Equal("DUT_B", Bench.Text(panel, "boardNameLabel"));
                 Assert.Equal("Second board", Bench.Text(panel, "deviceNameLabel"));
                 Assert.Equal("[ probe ]", Bench.Text(panel, "groupBoxChannel1"));
