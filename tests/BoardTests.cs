@@ -133,5 +133,28 @@ namespace WindowsFormsApplication1.Tests
                 Bench.Close(panel);
             }
         }
+
+        [Fact]
+        public void UnpluggingInTheMiddleOfAPassReadsDemoValuesThenPluggingInMeasuresTheBoardAgain()
+        {
+            bridgeSensorPanel panel = Bench.Start(Bench.ShippedBoard, "* DISPLAY_DELAY 5");
+            try {
+                // Channels 2 to 4 are still to be read in the first pass when the board goes.
+                Bench.Click(panel, "startButton");
+                Bench.WhileShowing(panel, 0, () => {
+                    File.Delete(Bench.BoardFile);
+                    while (Bench.Get<bool>(panel, "hardwarePresent")) {
+                        System.Threading.Thread.Sleep(10);
+                    }
+                });
+                Bench.Until(() => Bench.Text(panel, "boardNameLabel") == "No Board Connected");
+                File.WriteAllText(Bench.BoardFile, Bench.ShippedBoard);
+                Bench.Until(() => Bench.Text(panel, "boardNameLabel") == "SP1202S01RB");
+                Bench.Until(() => Bench.Value(panel, 3) == "195.13");
+            }
+            finally {
+                Bench.Close(panel);
+            }
+        }
     }
 }
