@@ -107,12 +107,13 @@ namespace WindowsFormsApplication1
 		}
 
 		/// <summary>
-		/// Hides instead of closing, so the form is not disposed and the caller can still read the
-		/// selection and the cancelled and save flags afterwards.
+		/// Closing a dialog shown with ShowDialog does not dispose it, so the caller can still read
+		/// the selection and the cancelled and save flags afterwards, and getBoardInfo's loop can
+		/// show it again. Close also enables the owner again, which Hide leaves undone under Mono.
 		/// </summary>
 		private void done()
 		{
-			base.Hide();
+			base.Close();
 		}
 
 		/// <summary>

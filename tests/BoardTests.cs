@@ -64,6 +64,31 @@ namespace WindowsFormsApplication1.Tests
         }
 
         [Fact]
+        public void ChoosingTheBoardAgainFromItsLabelRelabelsThePanelAndLeavesItEnabled()
+        {
+            string board = Unnamed + "dut DUT_A First board\ndut DUT_B Second board\n";
+            bridgeSensorPanel panel = null;
+            Bench.Answering(() => panel = Bench.Start(board, "* TEST_BOARD_SELECTION true", "* SHOW_STATUS true"), dialog => {
+                Bench.Get<ComboBox>(dialog, "getUserBoardSelection").SelectedIndex = 0;
+                return "OK";
+            });
+            try {
+                Bench.Click(panel, "startButton");
+                Bench.Answering(() => Bench.Call(panel, "boardNameLabel_Click", panel, System.EventArgs.Empty), dialog => {
+                    Bench.Get<ComboBox>(dialog, "getUserBoardSelection").SelectedIndex = 1;
+                    return "OK";
+                });
+                Assert.Equal("DUT_B", Bench.Text(panel, "boardNameLabel"));
+                Assert.Equal("DUT_B", DeviceName());
+                Bench.Click(panel, "startButton");
+                Assert.Equal("Measure", Bench.Text(panel, "startButton"));
+            }
+            finally {
+                Bench.Close(panel);
+            }
+        }
+
+        [Fact]
         public void CancellingTheBoardChoiceFromTheBuiltInListChangesNothing()
         {
             string[] listed = null;
