@@ -80,8 +80,9 @@ namespace WindowsFormsApplication1
             dllCallback = new THardwareInterface.WvDllEventCallback(DLLEventCallback);
             HWInstance.SetWvBoardConfigureDllEventCallback(dllCallback);
             // A background thread does not keep the process alive once the form closes. It starts
-            // before startSensorPanel. On start it reads DATA_DEPTH and allocates recordDepth,
-            // which start_recording uses.
+            // before startSensorPanel and reads DATA_DEPTH on start. recordDepth, which both
+            // start_recording and the thread use, is allocated before either runs.
+            recordDepth = new int[4];
             chUpdateThread = new Thread(new ThreadStart(channelComputations));
             chUpdateThread.IsBackground = true;
             chUpdateThread.Start();
@@ -1729,18 +1730,15 @@ namespace WindowsFormsApplication1
             }
 
             int[] errorCount = new int[4];
-            recordDepth = new int[4];
             int[] currIndex = new int[4];
             // rawData is sized from the largest DATA_DEPTH of all channels.
             int[,] rawData = new int[4, maxPastSamples];
             bool[] haveHistory = new bool[4];
             string[] invalidDataSubstr = new string[4];
 
-            // Also clears recordDepth, so nothing is pending when recording first starts.
             foreach (int ch in boardChannels) {
                 int depth = Convert.ToInt32(chL[ch, (int)channelLabelPositions.DATA_DEPTH]);
                 lookupTableOpen[ch] = false;
-                recordDepth[ch] = 0;
                 if (depth > maxPastSamples) {
                     maxPastSamples = depth;
                 }
@@ -2231,8 +2229,9 @@ namespace WindowsFormsApplication1
                                 }
                             }
                             // For recorded text, chMData gets the bare value and the per-channel
-                            // list gets the value plus its unit.
-                            if (chL[ch, (int)channelLabelPositions.RECORD].ToLower() == true.ToString().ToLower() &&
+                            // list gets the value plus its unit. An out-of-range sample records no
+                            // text, as it records no code, so each text stays beside its code.
+                            if (errorCount[ch] == 0 && chL[ch, (int)channelLabelPositions.RECORD].ToLower() == true.ToString().ToLower() &&
                                 chL[ch, (int)channelLabelPositions.DISPLAY_MODE].ToLower() != displayModes.Code.ToString().ToLower()) {
                                 string itemString = invalidDataSubstr[ch];
 

@@ -58,8 +58,8 @@ namespace WindowsFormsApplication1
         private Thread chUpdateThread;
         private bool[] lookupTableOpen;
         /// <summary>
-        /// Samples still to record per channel. channelComputations allocates it when its thread
-        /// starts. Zero means nothing is pending; stepping down from one to zero writes the log.
+        /// Samples still to record per channel. The constructor allocates it before the measurement
+        /// thread starts. Zero means nothing is pending; stepping down from one to zero writes the log.
         /// </summary>
         public int[] recordDepth;
         /// <summary>

@@ -39,6 +39,39 @@ namespace WindowsFormsApplication1.Tests
         }
 
         [Fact]
+        public void StartRecordingRecordsFromTheStart()
+        {
+            bridgeSensorPanel panel = Bench.Start(Bench.ShippedBoard, "* DISPLAY_DELAY 5", "* RECORD_DEPTH 3",
+                "* START_MEASURING true", "* START_RECORDING true");
+            try {
+                Bench.Until(() => Bench.Text(panel, "recordButton") == "Record");
+                Assert.Equal(new[] { "[0] 2621", "[1] 2621", "[2] 2621" }, File.ReadAllLines("SSPCP_Ch1_Log.txt").Skip(1).Take(3));
+            }
+            finally {
+                Bench.Close(panel);
+            }
+        }
+
+        [Fact]
+        public void OutOfRangeSamplesLeaveNoTextInTheLogSoEachCodeKeepsItsOwnValue()
+        {
+            bridgeSensorPanel panel = Bench.Start(Bench.Board("2621 70000 5243", "0", "0", "20972 20976"), "* DISPLAY_DELAY 5",
+                "* RECORD_DEPTH 6", "* LOG_CHANNEL_DISPLAY true", "* IMMEDIATE_MODE true", "1 RED_LED_DELAY 0",
+                "2 CHANNEL_ENABLED false", "3 CHANNEL_ENABLED false");
+            try {
+                Bench.Measure(panel, null, null, null, "195.13");
+                Bench.WhileShowing(panel, 3, () => Bench.Click(panel, "recordButton"));
+                Bench.Until(() => Bench.Text(panel, "recordButton") == "Record");
+                string[] log = File.ReadAllLines("SSPCP_Ch1_Log.txt");
+                Assert.Equal(6, log.Length);
+                Assert.All(log.Skip(1).Take(4), line => Assert.Matches(@"^\[\d\] (2621 => 24\.39|5243 => 48\.78) C$", line));
+            }
+            finally {
+                Bench.Close(panel);
+            }
+        }
+
+        [Fact]
         public void RecordClickedWhileRecordingPausesAndTheNextStartResumesIntoTheSameLog()
         {
             bridgeSensorPanel panel = Bench.Start(Bench.Board("2621", "0", "0", "20972 20976"), "* DISPLAY_DELAY 20",
