@@ -289,6 +289,10 @@ namespace WindowsFormsApplication1
                         if (chL[dispCh, (int)channelLabelPositions.QUERY_FOR_BOARD].ToLower() == true.ToString().ToLower()) {
                             boardName.ShowDialog();
                         }
+                        else {
+                            // Without QUERY_FOR_BOARD nobody is asked, which counts as a cancel.
+                            boardName.cancelled = true;
+                        }
                         listChoice = boardName.getUserBoardSelection.SelectedIndex;
                         if (listChoice >= 0 && listChoice < boardList.GetLength(0) )
                         {

@@ -89,6 +89,25 @@ namespace WindowsFormsApplication1.Tests
         }
 
         [Fact]
+        public void WithoutQueryForBoardTheBoardChoiceAsksNothingAndChangesNothing()
+        {
+            bridgeSensorPanel panel = Bench.Start("", "* TEST_BOARD_SELECTION true", "* SHOW_STATUS true", "* QUERY_FOR_BOARD false");
+            try {
+                // Without the mend the refusal repeats for ever; the answer asks for the board then, to end it.
+                List<string> shown = Bench.Answering(() => Bench.Call(panel, "boardNameLabel_Click", panel, System.EventArgs.Empty), form => {
+                    panel.chL[0, (int)CLP.QUERY_FOR_BOARD] = "true";
+                    return form is GetBoardName ? "Cancel" : "OK";
+                });
+                Assert.Empty(shown);
+                Assert.Equal("", Bench.Setting(panel, 0, CLP.BOARD_NAME));
+                Assert.False(File.Exists("board_selection.txt"));
+            }
+            finally {
+                Bench.Close(panel);
+            }
+        }
+
+        [Fact]
         public void CancellingTheBoardChoiceFromTheBuiltInListChangesNothing()
         {
             string[] listed = null;
