@@ -378,8 +378,8 @@ namespace WindowsFormsApplication1
         }
 
         /// <summary>
-        /// Redisplays the stored calibration and restarts capture at point 1. The stored values are
-        /// not written back.
+        /// Redisplays the stored calibration and restarts capture at point 1, with OK hidden until
+        /// a new pair is captured. The stored values are not written back.
         /// </summary>
         private void calibrateRevertButton_Click(object sender, EventArgs e)
         {
@@ -387,6 +387,8 @@ namespace WindowsFormsApplication1
             inputOne = false;
             inputTwo = false;
             dataValid = false;
+            calibrateOkButton.Hide();
+            referencePointIndicator.Text = "Capture 1 of 2";
             calibrateInput.Clear();
             calibrateInput.Focus();
         }

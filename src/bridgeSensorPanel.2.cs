@@ -907,7 +907,7 @@ namespace WindowsFormsApplication1
                         else
                         {
                             MessageBox.Show("Error - Invalid tc types index " +
-                                unitList.ToString() + " > " +
+                                a.ToString() + " > " +
                                 sensitivityUnits.Items.Count.ToString());
                         }
                     }
