@@ -87,7 +87,7 @@ namespace WindowsFormsApplication1
             // Must be assigned before SelectedIndex is set below. That assignment raises
             // calibrateUnits_SelectedIndexChanged, which reads parentPanel.
             this.parentPanel = parentPanel;
-            channelIndicator.Text = parentPanel.chL[parentPanel.getDisplayChannelNumber(), 121];
+            channelIndicator.Text = parentPanel.chL[parentPanel.getDisplayChannelNumber(), (int)bridgeSensorPanel.channelLabelPositions.CHANNEL_NAME];
             dataValid = false;
             calibrateOkButton.Hide();            
 
@@ -96,24 +96,24 @@ namespace WindowsFormsApplication1
             calibrateUnits.Items.AddRange(parentPanel.channelUnits);
             // Items must be added first, and the stored index must lie within channelUnits or
             // ArgumentOutOfRangeException is thrown. The handler then writes the same index back
-            // to slot 124 and redisplays the channel.
-            calibrateUnits.SelectedIndex = Convert.ToInt32(parentPanel.chL[parentPanel.getDisplayChannelNumber(), 124]);
+            // to CH_UNIT_INDEX and redisplays the channel.
+            calibrateUnits.SelectedIndex = Convert.ToInt32(parentPanel.chL[parentPanel.getDisplayChannelNumber(), (int)bridgeSensorPanel.channelLabelPositions.CH_UNIT_INDEX]);
 
             // Revert is offered only when the channel has a stored calibration whose computation
             // type is endpoint.
-            revertValid = parentPanel.chL[parentPanel.getDisplayChannelNumber(), 112] == "true" &&
-                          parentPanel.chL[parentPanel.getDisplayChannelNumber(), 120] == bridgeSensorPanel.computationType.endpoint.ToString();
+            revertValid = parentPanel.chL[parentPanel.getDisplayChannelNumber(), (int)bridgeSensorPanel.channelLabelPositions.IS_CALIBRATED] == "true" &&
+                          parentPanel.chL[parentPanel.getDisplayChannelNumber(), (int)bridgeSensorPanel.channelLabelPositions.COMPUTATION_TYPE] == bridgeSensorPanel.computationType.endpoint.ToString();
 
             if (revertValid == true)
             {
-                revertOneX = parentPanel.chL[parentPanel.getDisplayChannelNumber(), 113];
-                revertOneY = parentPanel.chL[parentPanel.getDisplayChannelNumber(), 114];
+                revertOneX = parentPanel.chL[parentPanel.getDisplayChannelNumber(), (int)bridgeSensorPanel.channelLabelPositions.CALIBRATION_ONE_X];
+                revertOneY = parentPanel.chL[parentPanel.getDisplayChannelNumber(), (int)bridgeSensorPanel.channelLabelPositions.CALIBRATION_ONE_Y];
 
-                revertTwoX = parentPanel.chL[parentPanel.getDisplayChannelNumber(), 115];
-                revertTwoY = parentPanel.chL[parentPanel.getDisplayChannelNumber(), 116];
+                revertTwoX = parentPanel.chL[parentPanel.getDisplayChannelNumber(), (int)bridgeSensorPanel.channelLabelPositions.CALIBRATION_TWO_X];
+                revertTwoY = parentPanel.chL[parentPanel.getDisplayChannelNumber(), (int)bridgeSensorPanel.channelLabelPositions.CALIBRATION_TWO_Y];
 
-                revertSlope = parentPanel.chL[parentPanel.getDisplayChannelNumber(), 117];
-                revertIntercept = parentPanel.chL[parentPanel.getDisplayChannelNumber(), 118];
+                revertSlope = parentPanel.chL[parentPanel.getDisplayChannelNumber(), (int)bridgeSensorPanel.channelLabelPositions.CALIBRATION_SLOPE];
+                revertIntercept = parentPanel.chL[parentPanel.getDisplayChannelNumber(), (int)bridgeSensorPanel.channelLabelPositions.CALIBRATION_INTERCEPT];
 
                 calibrateRevertButton.Show();
                 showRevertData();                
@@ -336,17 +336,17 @@ namespace WindowsFormsApplication1
             if (dataValid == true)
             {
                 // save data into parent and then close
-                parentPanel.chL[parentPanel.getDisplayChannelNumber(), 113] = dataOneX.ToString();
-                parentPanel.chL[parentPanel.getDisplayChannelNumber(), 114] = dataOneY.ToString();
-                parentPanel.chL[parentPanel.getDisplayChannelNumber(), 115] = dataTwoX.ToString();
-                parentPanel.chL[parentPanel.getDisplayChannelNumber(), 116] = dataTwoY.ToString();
+                parentPanel.chL[parentPanel.getDisplayChannelNumber(), (int)bridgeSensorPanel.channelLabelPositions.CALIBRATION_ONE_X] = dataOneX.ToString();
+                parentPanel.chL[parentPanel.getDisplayChannelNumber(), (int)bridgeSensorPanel.channelLabelPositions.CALIBRATION_ONE_Y] = dataOneY.ToString();
+                parentPanel.chL[parentPanel.getDisplayChannelNumber(), (int)bridgeSensorPanel.channelLabelPositions.CALIBRATION_TWO_X] = dataTwoX.ToString();
+                parentPanel.chL[parentPanel.getDisplayChannelNumber(), (int)bridgeSensorPanel.channelLabelPositions.CALIBRATION_TWO_Y] = dataTwoY.ToString();
                 // The four point slots are written before this call.
                 parentPanel.calibrateChannel(parentPanel.getDisplayChannelNumber());                                
-                parentPanel.sensitivityValue.Text = parentPanel.chL[parentPanel.getDisplayChannelNumber(), 159];
-                // The units box is updated only when slot 169 is not "true".
-                if (parentPanel.chL[parentPanel.getDisplayChannelNumber(), 169] != "true")       // if they can change the units in the Sensitivity box 
+                parentPanel.sensitivityValue.Text = parentPanel.chL[parentPanel.getDisplayChannelNumber(), (int)bridgeSensorPanel.channelLabelPositions.SENSITIVITY_VALUE];
+                // The units box is updated only when SHOW_TC_TYPES is not "true".
+                if (parentPanel.chL[parentPanel.getDisplayChannelNumber(), (int)bridgeSensorPanel.channelLabelPositions.SHOW_TC_TYPES] != "true")       // if they can change the units in the Sensitivity box 
                 {
-                    parentPanel.sensitivityUnits.SelectedIndex = Convert.ToInt32(parentPanel.chL[parentPanel.getDisplayChannelNumber(), 160]);
+                    parentPanel.sensitivityUnits.SelectedIndex = Convert.ToInt32(parentPanel.chL[parentPanel.getDisplayChannelNumber(), (int)bridgeSensorPanel.channelLabelPositions.SENSITIVITY_UNIT_INDEX]);
                 }
                 this.done();
             }
@@ -394,23 +394,23 @@ namespace WindowsFormsApplication1
         }
 
         /// <summary>
-        /// Applies the choice to the parent channel immediately, and only when slot 149 is not
+        /// Applies the choice to the parent channel immediately, and only when USE_PIN is not
         /// "true".
         /// </summary>
         private void calibrateUnits_SelectedIndexChanged(object sender, EventArgs e)
         {
             int c = parentPanel.getDisplayChannelNumber();
 
-            if (parentPanel.chL[c, 149] != "true")  // if they can change the unit only then
+            if (parentPanel.chL[c, (int)bridgeSensorPanel.channelLabelPositions.USE_PIN] != "true")  // if they can change the unit only then
             {
                 int i = calibrateUnits.SelectedIndex;
-                parentPanel.chL[c, 124] = i.ToString();                                
+                parentPanel.chL[c, (int)bridgeSensorPanel.channelLabelPositions.CH_UNIT_INDEX] = i.ToString();                                
                 parentPanel.displayChMeasurementLabels(c);
-                // When slot 168 is "true", the sensitivity unit index in slot 160 follows the
+                // When SHOW_UNIT_TYPES is "true", SENSITIVITY_UNIT_INDEX follows the
                 // measurement unit.
-                if (parentPanel.chL[c, 168] == "true")
+                if (parentPanel.chL[c, (int)bridgeSensorPanel.channelLabelPositions.SHOW_UNIT_TYPES] == "true")
                 {
-                    parentPanel.chL[c, 160] = i.ToString();
+                    parentPanel.chL[c, (int)bridgeSensorPanel.channelLabelPositions.SENSITIVITY_UNIT_INDEX] = i.ToString();
                 }
                 parentPanel.displayChannel(c);
             }

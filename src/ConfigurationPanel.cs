@@ -48,9 +48,9 @@ namespace WindowsFormsApplication1
         {
             // The old value is saved before any Select call, because selecting a button can raise
             // its CheckedChanged handler, which writes to this same slot.
-            this.revertDisplayType = parentPanel.chL[parentPanel.getDisplayChannelNumber(), 204];
-            // Slot 204 holds "true" for Immediate. Any other value selects Average.
-            if (parentPanel.chL[parentPanel.getDisplayChannelNumber(), 204] == "true")
+            this.revertDisplayType = parentPanel.chL[parentPanel.getDisplayChannelNumber(), (int)bridgeSensorPanel.channelLabelPositions.IMMEDIATE_MODE];
+            // IMMEDIATE_MODE holds "true" for Immediate. Any other value selects Average.
+            if (parentPanel.chL[parentPanel.getDisplayChannelNumber(), (int)bridgeSensorPanel.channelLabelPositions.IMMEDIATE_MODE] == "true")
             {
                 selectImmediate.Select();
             }
@@ -58,14 +58,14 @@ namespace WindowsFormsApplication1
             {
                 selectAverage.Select();
             }
-            this.revertDisplayFormat = parentPanel.chL[parentPanel.getDisplayChannelNumber(), 126];
-            // Slot 126 holds the Text of the chosen format button, so changing a button's Text
+            this.revertDisplayFormat = parentPanel.chL[parentPanel.getDisplayChannelNumber(), (int)bridgeSensorPanel.channelLabelPositions.DISPLAY_MODE];
+            // DISPLAY_MODE holds the Text of the chosen format button, so changing a button's Text
             // changes the stored value. An unrecognised value falls back to Units.
-            if (parentPanel.chL[parentPanel.getDisplayChannelNumber(), 126] == displayCode.Text)
+            if (parentPanel.chL[parentPanel.getDisplayChannelNumber(), (int)bridgeSensorPanel.channelLabelPositions.DISPLAY_MODE] == displayCode.Text)
             {
                 displayCode.Select();
             }
-            else if (parentPanel.chL[parentPanel.getDisplayChannelNumber(), 126] == displayMilliVolts.Text)
+            else if (parentPanel.chL[parentPanel.getDisplayChannelNumber(), (int)bridgeSensorPanel.channelLabelPositions.DISPLAY_MODE] == displayMilliVolts.Text)
             {
                 displayMilliVolts.Select();
             }
@@ -73,10 +73,10 @@ namespace WindowsFormsApplication1
             {
                 displayUnits.Select();
             }
-            this.revertComputationalMethod = parentPanel.chL[parentPanel.getDisplayChannelNumber(), 90];
-            // Slot 90 holds "true" for the button labelled Theoretical. Anything else selects
+            this.revertComputationalMethod = parentPanel.chL[parentPanel.getDisplayChannelNumber(), (int)bridgeSensorPanel.channelLabelPositions.LOOKUP];
+            // LOOKUP holds "true" for the button labelled Theoretical. Anything else selects
             // Calibrated.
-            if (parentPanel.chL[parentPanel.getDisplayChannelNumber(), 90] == "true")
+            if (parentPanel.chL[parentPanel.getDisplayChannelNumber(), (int)bridgeSensorPanel.channelLabelPositions.LOOKUP] == "true")
             {
                 selectLookup.Select();
             }
@@ -88,31 +88,31 @@ namespace WindowsFormsApplication1
 
         private void selectAverage_CheckedChanged(object sender, EventArgs e)
         {
-            this.parentPanel.chL[parentPanel.getDisplayChannelNumber(), 204] = "false";
+            this.parentPanel.chL[parentPanel.getDisplayChannelNumber(), (int)bridgeSensorPanel.channelLabelPositions.IMMEDIATE_MODE] = "false";
         }
 
         private void selectImmediate_CheckedChanged(object sender, EventArgs e)
         {
-            this.parentPanel.chL[parentPanel.getDisplayChannelNumber(), 204] = "true";
+            this.parentPanel.chL[parentPanel.getDisplayChannelNumber(), (int)bridgeSensorPanel.channelLabelPositions.IMMEDIATE_MODE] = "true";
         }
 
         private void displayUnits_CheckedChanged(object sender, EventArgs e)
         {
             // Format changes redraw the channel labels at once, while type and method changes only
             // store the setting.
-            this.parentPanel.chL[parentPanel.getDisplayChannelNumber(), 126] = this.displayUnits.Text;
+            this.parentPanel.chL[parentPanel.getDisplayChannelNumber(), (int)bridgeSensorPanel.channelLabelPositions.DISPLAY_MODE] = this.displayUnits.Text;
             this.parentPanel.displayChMeasurementLabels(parentPanel.getDisplayChannelNumber());
         }
 
         private void displayMilliVolts_CheckedChanged(object sender, EventArgs e)
         {
-            this.parentPanel.chL[parentPanel.getDisplayChannelNumber(), 126] = this.displayMilliVolts.Text;
+            this.parentPanel.chL[parentPanel.getDisplayChannelNumber(), (int)bridgeSensorPanel.channelLabelPositions.DISPLAY_MODE] = this.displayMilliVolts.Text;
             this.parentPanel.displayChMeasurementLabels(parentPanel.getDisplayChannelNumber());
         }
 
         private void displayCode_CheckedChanged(object sender, EventArgs e)
         {
-            this.parentPanel.chL[parentPanel.getDisplayChannelNumber(), 126] = this.displayCode.Text;
+            this.parentPanel.chL[parentPanel.getDisplayChannelNumber(), (int)bridgeSensorPanel.channelLabelPositions.DISPLAY_MODE] = this.displayCode.Text;
             this.parentPanel.displayChMeasurementLabels(parentPanel.getDisplayChannelNumber());
         }
 
@@ -123,12 +123,12 @@ namespace WindowsFormsApplication1
 
         private void selectCompute_CheckedChanged(object sender, EventArgs e)
         {
-            this.parentPanel.chL[parentPanel.getDisplayChannelNumber(), 90] = "false";
+            this.parentPanel.chL[parentPanel.getDisplayChannelNumber(), (int)bridgeSensorPanel.channelLabelPositions.LOOKUP] = "false";
         }
 
         private void lookupTable_CheckedChanged(object sender, EventArgs e)
         {
-            this.parentPanel.chL[parentPanel.getDisplayChannelNumber(), 90] = "true";
+            this.parentPanel.chL[parentPanel.getDisplayChannelNumber(), (int)bridgeSensorPanel.channelLabelPositions.LOOKUP] = "true";
         }
 
         private void applyButton_Click(object sender, EventArgs e)
@@ -140,9 +140,9 @@ namespace WindowsFormsApplication1
         {
             // Restores the three strings saved in selectButtons into whichever channel is
             // displayed now.
-            this.parentPanel.chL[parentPanel.getDisplayChannelNumber(), 204] = this.revertDisplayType;
-            this.parentPanel.chL[parentPanel.getDisplayChannelNumber(), 126] = this.revertDisplayFormat;
-            this.parentPanel.chL[parentPanel.getDisplayChannelNumber(), 90] = this.revertComputationalMethod;
+            this.parentPanel.chL[parentPanel.getDisplayChannelNumber(), (int)bridgeSensorPanel.channelLabelPositions.IMMEDIATE_MODE] = this.revertDisplayType;
+            this.parentPanel.chL[parentPanel.getDisplayChannelNumber(), (int)bridgeSensorPanel.channelLabelPositions.DISPLAY_MODE] = this.revertDisplayFormat;
+            this.parentPanel.chL[parentPanel.getDisplayChannelNumber(), (int)bridgeSensorPanel.channelLabelPositions.LOOKUP] = this.revertComputationalMethod;
             done();
         }
     }
