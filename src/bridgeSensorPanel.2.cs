@@ -82,7 +82,7 @@ namespace WindowsFormsApplication1
             // A background thread does not keep the process alive once the form closes. It starts
             // before startSensorPanel and reads DATA_DEPTH on start. recordDepth, which both
             // start_recording and the thread use, is allocated before either runs.
-            recordDepth = new int[4];
+            recordDepth = new int[NUMBER_OF_CHANNELS];
             chUpdateThread = new Thread(new ThreadStart(channelComputations));
             chUpdateThread.IsBackground = true;
             chUpdateThread.Start();
@@ -106,8 +106,7 @@ namespace WindowsFormsApplication1
                     MessageBox.Show(":: HWIF :: COMPLETED SetDUT(0,0," + DUTName + ")");
                 }
                 if (chL[dispCh, (int)channelLabelPositions.LOAD_DEVICE_CFG].ToLower() == true.ToString().ToLower()) {
-                    string result = DUTName + ".txt";
-                    loadCLPFromFile(result);
+                    loadCLPFromFile(DUTName + ".txt");
                 }
             }
             catch (Exception failure)
@@ -226,10 +225,10 @@ namespace WindowsFormsApplication1
                 HWInstance.HardwareInfo.BoardInfo[0].DeviceInfo.Count > 0)
             {
                 return
-                 (HWInstance.HardwareInfo.BoardInfo[0].FirmwareVersion.MajorVersion).ToString() + "." +
-                 (HWInstance.HardwareInfo.BoardInfo[0].FirmwareVersion.MinorVersion).ToString() + "." +
-                 (HWInstance.HardwareInfo.BoardInfo[0].FirmwareVersion.Release).ToString() + "." +
-                 (HWInstance.HardwareInfo.BoardInfo[0].FirmwareVersion.Build).ToString();
+                 HWInstance.HardwareInfo.BoardInfo[0].FirmwareVersion.MajorVersion.ToString() + "." +
+                 HWInstance.HardwareInfo.BoardInfo[0].FirmwareVersion.MinorVersion.ToString() + "." +
+                 HWInstance.HardwareInfo.BoardInfo[0].FirmwareVersion.Release.ToString() + "." +
+                 HWInstance.HardwareInfo.BoardInfo[0].FirmwareVersion.Build.ToString();
             }
             else
             {
@@ -335,8 +334,7 @@ namespace WindowsFormsApplication1
                         {
                             try {
                                 FileStream bln_strm = new FileStream(retainBoardSelectionFile, FileMode.Create);
-                                DateTime tod = new DateTime();
-                                tod = DateTime.Now;
+                                DateTime tod = DateTime.Now;
                                 StreamWriter dump_bln_sw = new StreamWriter(bln_strm);
                                 dump_bln_sw.WriteLine(boardInfoList[0]);
                                 dump_bln_sw.WriteLine(boardInfoList[1]);
@@ -379,24 +377,22 @@ namespace WindowsFormsApplication1
             }
             if (hardwarePresent)
             {
-                int devIdx, ackbytesIdx;
+                int preRead;
                 int status;
 
                 status = 0;
                 // NUMBER_PREREADS reads are made and discarded before the read that is returned; 0
                 // means a single read.
-                for (ackbytesIdx = Convert.ToInt32(chL[ch, (int)channelLabelPositions.NUMBER_PREREADS]); ackbytesIdx > 0; ackbytesIdx--)
+                for (preRead = Convert.ToInt32(chL[ch, (int)channelLabelPositions.NUMBER_PREREADS]); preRead > 0; preRead--)
                 {
                     if (chL[dispCh, (int)channelLabelPositions.TRACE_HWIF].ToLower() == true.ToString().ToLower()) {
                         MessageBox.Show(":: HWIF :: preRead ReadRegister(" + readAddress + this.ToString() + ")...");
                     }
 
-                    devIdx = HWInstance.ReadRegister(
+                    status = HWInstance.ReadRegister(
                                             0, 0,
                                             THardwareInterface.TAccessType.MemoryMap,
                                             readAddress);
-
-                    status = devIdx;
                     if (chL[ch, (int)channelLabelPositions.TRACE_READ].ToLower() == true.ToString().ToLower() ||
                         chL[dispCh, (int)channelLabelPositions.TRACE_HWIF] == true.ToString().ToLower())
                     {
@@ -718,7 +714,6 @@ namespace WindowsFormsApplication1
         /// </summary>
         public bool a2f(Object ascii, out double value, string caller)
         {
-            Validation numberValidate = new Validation();
             value = -1;
 
             bool atofSuccess;
@@ -1082,7 +1077,7 @@ namespace WindowsFormsApplication1
                     // NumericUpDown requires Minimum <= Value <= Maximum, so a selection below
                     // RESOLUTION_MINIMUM_VALUE makes the Value assignment throw. Setting Value
                     // raises resolutionSelectionList_ValueChanged.
-                    resolutionSelectionList.Minimum = (decimal)minValue;
+                    resolutionSelectionList.Minimum = minValue;
                     if (maxValue > resValue)
                     {
                         maxValue = resValue;
@@ -1095,8 +1090,8 @@ namespace WindowsFormsApplication1
                     chL[resRefIndex, (int)channelLabelPositions.RESOLUTION_VALUE] = defValue.ToString();
 
 
-                    resolutionSelectionList.Maximum = (decimal)maxValue;
-                    resolutionSelectionList.Increment = (decimal)incValue;
+                    resolutionSelectionList.Maximum = maxValue;
+                    resolutionSelectionList.Increment = incValue;
                     resolutionSelectionList.Value = Convert.ToDecimal(defValue);
                 }
                 resolutionSelectionList.Enabled = !useResRef;
@@ -1483,7 +1478,7 @@ namespace WindowsFormsApplication1
                 int setIndex;
 
                 if (lookupCLP(readFile[CLPindex], out xCh, out setIndex, out xValue)) {
-                    if (setIndex == (int)(channelLabelPositions.ECHO)) {
+                    if (setIndex == (int)channelLabelPositions.ECHO) {
                         MessageBox.Show("User Message <" + xValue + ">", "Warning");
                     }
                     else {
@@ -1510,15 +1505,14 @@ namespace WindowsFormsApplication1
                 FileStream scriptFile = new FileStream(tableFileName, FileMode.Create);
                 StreamWriter dump_stw = new StreamWriter(scriptFile);
 
-                for (int ch = 0; ch < 4; ch++) {
+                for (int ch = 0; ch < NUMBER_OF_CHANNELS; ch++) {
                     bool publicLabels = false;
                     // GetNames returns names in value order, so publicLabels turns on right after
                     // END_PRIVATE and stays on up to NumCL.
                     foreach (string clIndex in Enum.GetNames(typeof(channelLabelPositions))) {
                         int clInt = (int)Enum.Parse(typeof(channelLabelPositions), clIndex);
                         if (publicLabels && clInt < (int)channelLabelPositions.NumCL) {
-                            string line_tk;
-                            line_tk = ((ch + 1).ToString()) + " " + clIndex;
+                            string line_tk = (ch + 1).ToString() + " " + clIndex;
                             if (chL[ch, clInt] != null &&
                                 chL[ch, clInt] != "" && chL[ch, clInt] != " ") {
                                 line_tk += " " + chL[ch, clInt];
@@ -1733,12 +1727,12 @@ namespace WindowsFormsApplication1
                 }
             }
 
-            int[] errorCount = new int[4];
-            int[] currIndex = new int[4];
+            int[] errorCount = new int[NUMBER_OF_CHANNELS];
+            int[] currIndex = new int[NUMBER_OF_CHANNELS];
             // rawData is sized from the largest DATA_DEPTH of all channels.
-            int[,] rawData = new int[4, maxPastSamples];
-            bool[] haveHistory = new bool[4];
-            string[] invalidDataSubstr = new string[4];
+            int[,] rawData = new int[NUMBER_OF_CHANNELS, maxPastSamples];
+            bool[] haveHistory = new bool[NUMBER_OF_CHANNELS];
+            string[] invalidDataSubstr = new string[NUMBER_OF_CHANNELS];
 
             foreach (int ch in boardChannels) {
                 int depth = Convert.ToInt32(chL[ch, (int)channelLabelPositions.DATA_DEPTH]);
@@ -2066,7 +2060,7 @@ namespace WindowsFormsApplication1
                                 // ampOut = code * reference * k * rDivide * milli / (2^bits -
                                 // RThermCode) + refOffset. For example, 2048 * 2.5 * 1 * 1 * 1000
                                 // / 4096 + 0 = 1250.
-                                double ampOut = (((double)chCode) * vRefValue * Vdocr * rDivide * thouConversion) / (Vdiv - (double)offsetCode) + intRef;
+                                double ampOut = (chCode * vRefValue * Vdocr * rDivide * thouConversion) / (Vdiv - (double)offsetCode) + intRef;
 
                                 if (chL[ch, (int)channelLabelPositions.TRACE_COMPUTE].ToLower() == true.ToString().ToLower()) {
                                     MessageBox.Show("::Trace:: Channel " + (ch + 1).ToString() + " ampOut(" + ampOut.ToString() + ") = " +
@@ -2076,7 +2070,7 @@ namespace WindowsFormsApplication1
                                 }
                                 // AMP_CONFIG 1 subtracts the level shift from ampOut; 0 subtracts
                                 // it from ampIn further down. AMP_CONFIG must be numeric.
-                                if ((Convert.ToInt32(chL[diffAmpRef, (int)channelLabelPositions.AMP_CONFIG])) == 1) {
+                                if (Convert.ToInt32(chL[diffAmpRef, (int)channelLabelPositions.AMP_CONFIG]) == 1) {
                                     ampOut -= intLS;
                                     if (chL[ch, (int)channelLabelPositions.TRACE_COMPUTE].ToLower() == true.ToString().ToLower()) {
                                         MessageBox.Show("::Trace:: Channel " + (ch + 1).ToString() +
@@ -2119,7 +2113,7 @@ namespace WindowsFormsApplication1
                                 }
                                 int ampConfiguration = (chL[ch, (int)channelLabelPositions.USE_REFERENCE_AMP_CONFIG] == true.ToString().ToLower()) ? refCh : ch;
 
-                                if ((Convert.ToInt32(chL[ampConfiguration, (int)channelLabelPositions.AMP_CONFIG])) == 0) {
+                                if (Convert.ToInt32(chL[ampConfiguration, (int)channelLabelPositions.AMP_CONFIG]) == 0) {
                                     ampIn2 -= intLS;
                                     if (chL[ch, (int)channelLabelPositions.TRACE_COMPUTE].ToLower() == true.ToString().ToLower()) {
                                         MessageBox.Show("::Trace:: Channel " + (ch + 1).ToString() + " [NonInv Amp] ampIn(" + ampIn2.ToString() + ") -= Level Shift(" + intLS.ToString() + ")");
@@ -2149,9 +2143,7 @@ namespace WindowsFormsApplication1
                                                 MessageBox.Show("::Trace:: Channel " + (ch + 1).ToString() + "sensorIn(" + sensorInR.ToString() + ") = " +
                                                 chL[sensorCh, (int)channelLabelPositions.PIN_FACTOR] + " * log(refAmpIn(" + sensorIn.ToString() + ") / Pin(" + chL[sensorCh, (int)channelLabelPositions.PIN] + "))");
                                             }
-                                            double sensorVal1 = sensorInR;
-
-                                            invalidDataSubstr[ch] = sensorVal1.ToString("F" + chL[ch, (int)channelLabelPositions.DISPLAY_DIGITS]);
+                                            invalidDataSubstr[ch] = sensorInR.ToString("F" + chL[ch, (int)channelLabelPositions.DISPLAY_DIGITS]);
                                         }
                                         else if (chL[ch, (int)channelLabelPositions.LOOKUP].ToLower() == true.ToString().ToLower()) {
                                             double sensorIn = lookupChTable(ch, ampIn2);
@@ -2506,8 +2498,6 @@ namespace WindowsFormsApplication1
         /// </summary>
         private void startSensorPanel()
         {
-            Validation numberValidator = new Validation();
-
             channelUnits = chL[dispCh, (int)channelLabelPositions.CHANNEL_UNITS].Split(xDelimeters);
             calibrationUnits = new string[channelUnits.Length];
             for (int i = 0; i < channelUnits.Length; i++) {
@@ -3320,7 +3310,8 @@ namespace WindowsFormsApplication1
 
         private void ch4StatusLED_DoubleClick(object sender, EventArgs e)
         {
-            const int ch = 3; toggleChEnb(ch); clickToChannel(ch);
+            toggleChEnb(3);
+            clickToChannel(3);
         }
 
         private void ch1Panel_DoubleClick(object sender, EventArgs e)

@@ -12,9 +12,9 @@ namespace WindowsFormsApplication1
     public partial class bridgeSensorPanel : Form
     {
         /// <summary>
-        /// Sizes the first dimension of chL and the per-channel arrays. Several places in this form
-        /// spell out 4, or list four literal entries, instead of using this constant, so a
-        /// different channel count has to change them too.
+        /// Sizes the first dimension of chL and the per-channel arrays. Some places in this form list
+        /// four literal entries or give each channel its own field or branch, so a different
+        /// channel count has to change them too.
         /// </summary>
         private const int NUMBER_OF_CHANNELS = 4;
         private WaveVisionHardwareInterface.THardwareInterface.WvDllEventCallback dllCallback;
