@@ -864,45 +864,45 @@ namespace WindowsFormsApplication1
                 sensitivityUnits.Show();
                 sensitivityUnits.Items.Clear();
 
-                int unitList = 0;
+                int unitIndex = 0;
 
                 if (chL[ch, (int)channelLabelPositions.SHOW_UNIT_TYPES].ToLower() == true.ToString().ToLower())
                 {
-                    int a;
+                    int storedIndex;
 
                     sensitivityUnits.Items.AddRange(calibrationUnits);
 
-                    if (a2i(chL[tempSensitivityRef, (int)channelLabelPositions.SENSITIVITY_UNIT_INDEX], out a, channelLabelPositions.SENSITIVITY_UNIT_INDEX.ToString()))
+                    if (a2i(chL[tempSensitivityRef, (int)channelLabelPositions.SENSITIVITY_UNIT_INDEX], out storedIndex, channelLabelPositions.SENSITIVITY_UNIT_INDEX.ToString()))
                     {
-                        if (a >= 0 && a < sensitivityUnits.Items.Count)
+                        if (storedIndex >= 0 && storedIndex < sensitivityUnits.Items.Count)
                         {
-                            unitList = a;
+                            unitIndex = storedIndex;
                         }
                         else
                         {
                             MessageBox.Show("Error - Invalid sensitivity unit index " +
-                                 a.ToString() + ", count " +
+                                 storedIndex.ToString() + ", count " +
                                  sensitivityUnits.Items.Count.ToString());
                         }
                     }
                 }
                 else if (chL[ch, (int)channelLabelPositions.SHOW_TC_TYPES].ToLower() == true.ToString().ToLower())
                 {
-                    int a;
+                    int storedIndex;
 
                     sensitivityUnits.Items.AddRange(tc_types);
 
-                    if (a2i(chL[tempSensitivityRef, (int)channelLabelPositions.TC_TYPE_INDEX], out a,
+                    if (a2i(chL[tempSensitivityRef, (int)channelLabelPositions.TC_TYPE_INDEX], out storedIndex,
                             channelLabelPositions.TC_TYPE_INDEX.ToString()))
                     {
-                        if (a >= 0 && a < sensitivityUnits.Items.Count)
+                        if (storedIndex >= 0 && storedIndex < sensitivityUnits.Items.Count)
                         {
-                            unitList = a;
+                            unitIndex = storedIndex;
                         }
                         else
                         {
                             MessageBox.Show("Error - Invalid tc types index " +
-                                a.ToString() + " > " +
+                                storedIndex.ToString() + " > " +
                                 sensitivityUnits.Items.Count.ToString());
                         }
                     }
@@ -911,7 +911,7 @@ namespace WindowsFormsApplication1
                 // set, it stays empty and index 0 throws. The assignment raises
                 // sensitivityUnits_SelectedIndexChanged, which rewrites unit or thermocouple
                 // settings on every channel without USE_PIN.
-                sensitivityUnits.SelectedIndex = unitList;
+                sensitivityUnits.SelectedIndex = unitIndex;
                 sensitivityUnits.Enabled = !useSensitivityRef;
             }
             else
@@ -1465,19 +1465,19 @@ namespace WindowsFormsApplication1
         /// show their value and store nothing. A missing file reads as empty and only warns. An
         /// empty file name closes the application through ReadFileLines.
         /// </summary>
-        private void loadCLPFromFile(string tableFileName)
+        private void loadCLPFromFile(string scriptFileName)
         {
-            string[] readFile = ReadLineExample.ReadFileLinesString(tableFileName);
+            string[] readFile = ReadLineExample.ReadFileLinesString(scriptFileName);
 
             if (readFile.Length == 0) {
-                MessageBox.Show("No text read from " + tableFileName, "Warning");
+                MessageBox.Show("No text read from " + scriptFileName, "Warning");
             }
 
-            for (int CLPindex = 0; CLPindex < readFile.Length; CLPindex++) {
+            for (int lineIndex = 0; lineIndex < readFile.Length; lineIndex++) {
                 string xCh, xValue;
                 int setIndex;
 
-                if (lookupCLP(readFile[CLPindex], out xCh, out setIndex, out xValue)) {
+                if (lookupCLP(readFile[lineIndex], out xCh, out setIndex, out xValue)) {
                     if (setIndex == (int)channelLabelPositions.ECHO) {
                         MessageBox.Show("User Message <" + xValue + ">", "Warning");
                     }
@@ -1498,21 +1498,21 @@ namespace WindowsFormsApplication1
         /// channels, in enum order. An empty value or a single space is written as a bare token,
         /// which loadCLPFromFile reads back as an empty value.
         /// </summary>
-        private void dumpCLPtoFile(string tableFileName)
+        private void dumpCLPtoFile(string scriptFileName)
         {
             try
             {
-                FileStream scriptFile = new FileStream(tableFileName, FileMode.Create);
+                FileStream scriptFile = new FileStream(scriptFileName, FileMode.Create);
                 StreamWriter dump_stw = new StreamWriter(scriptFile);
 
                 for (int ch = 0; ch < NUMBER_OF_CHANNELS; ch++) {
                     bool publicLabels = false;
                     // GetNames returns names in value order, so publicLabels turns on right after
                     // END_PRIVATE and stays on up to NumCL.
-                    foreach (string clIndex in Enum.GetNames(typeof(channelLabelPositions))) {
-                        int clInt = (int)Enum.Parse(typeof(channelLabelPositions), clIndex);
+                    foreach (string token in Enum.GetNames(typeof(channelLabelPositions))) {
+                        int clInt = (int)Enum.Parse(typeof(channelLabelPositions), token);
                         if (publicLabels && clInt < (int)channelLabelPositions.NumCL) {
-                            string line_tk = (ch + 1).ToString() + " " + clIndex;
+                            string line_tk = (ch + 1).ToString() + " " + token;
                             if (chL[ch, clInt] != null &&
                                 chL[ch, clInt] != "" && chL[ch, clInt] != " ") {
                                 line_tk += " " + chL[ch, clInt];
@@ -1527,10 +1527,10 @@ namespace WindowsFormsApplication1
                 dump_stw.Close();
                 scriptFile.Close();
             }
-            catch (Exception board_fail)
+            catch (Exception script_fail)
             {
                 MessageBox.Show("Sorry, unable to write script file " + 
-                    tableFileName + "\n" + board_fail.Message);
+                    scriptFileName + "\n" + script_fail.Message);
             }
         }
 
@@ -1549,20 +1549,20 @@ namespace WindowsFormsApplication1
         /// Channels 1 to 3 have their own table; any other value maps to ch0Table.
         /// </summary>
         private double[,] getChTable(int ch) {
-            double[,] lkXupTable;
+            double[,] table;
             if (ch == 1) {
-                lkXupTable = ch1Table;
+                table = ch1Table;
             }
             else if (ch == 2) {
-                lkXupTable = ch2Table;
+                table = ch2Table;
             }
             else if (ch == 3) {
-                lkXupTable = ch3Table;
+                table = ch3Table;
             }
             else {
-                lkXupTable = ch0Table;
+                table = ch0Table;
             }
-            return lkXupTable;
+            return table;
         }
         /// <summary>
         /// Loads a channel's LOOKUP_TABLE once. A missing file leaves the flag false, so every
@@ -1573,19 +1573,19 @@ namespace WindowsFormsApplication1
             if (!lookupTableOpen[ch]) {
                 string lookupFileToken = chL[ch, (int)channelLabelPositions.LOOKUP_TABLE];
                 if (File.Exists(lookupFileToken)) {
-                    double[,] lktbl;
-                    loadTable(lookupFileToken, out lktbl);
+                    double[,] table;
+                    loadTable(lookupFileToken, out table);
                     if (ch == 1) {
-                        ch1Table = lktbl;
+                        ch1Table = table;
                     }
                     else if (ch == 2) {
-                        ch2Table = lktbl;
+                        ch2Table = table;
                     }
                     else if (ch == 3) {
-                        ch3Table = lktbl;
+                        ch3Table = table;
                     }
                     else {
-                        ch0Table = lktbl;
+                        ch0Table = table;
                     }
                     lookupTableOpen[ch] = true;
                 }
@@ -1643,15 +1643,15 @@ namespace WindowsFormsApplication1
                 // True when the matched column rises from row 0 to row 1. Inputs at or beyond
                 // either end return that end row's column-0 value truncated to a whole number; for
                 // example, 1372.8 returns 1372.
-                bool descending = lookupTable[1, lkUpTableXcol] > lookupTable[0, lkUpTableXcol];
+                bool ascending = lookupTable[1, lkUpTableXcol] > lookupTable[0, lkUpTableXcol];
                 double low = lookupTable[0, lkUpTableXcol];
                 double hi = lookupTable[lkUpTableSize - 1, lkUpTableXcol];
 
 
-                if (descending ? ampIn <= low : ampIn >= low) {
+                if (ascending ? ampIn <= low : ampIn >= low) {
                     sensorIn = (int)lookupTable[0, 0];
                 }
-                else if (descending ? ampIn >= hi : ampIn <= hi) {
+                else if (ascending ? ampIn >= hi : ampIn <= hi) {
                     sensorIn =  (int)lookupTable[lkUpTableSize - 1, 0];
                 }
                 else {
@@ -1660,7 +1660,7 @@ namespace WindowsFormsApplication1
                     // Linear scan: lTable ends on the last row still short of ampIn in the table's
                     // direction, and the next row closes the bracket. For example, rows (0, 0.000)
                     // and (10, 0.397) with ampIn 0.1985 interpolate to 5.0.
-                    while (hTable < lkUpTableSize && (descending ? lookupTable[hTable, lkUpTableXcol] < ampIn : lookupTable[hTable, lkUpTableXcol] > ampIn)) {
+                    while (hTable < lkUpTableSize && (ascending ? lookupTable[hTable, lkUpTableXcol] < ampIn : lookupTable[hTable, lkUpTableXcol] > ampIn)) {
                         lTable = hTable;
                         hTable++;
                     }
@@ -1732,7 +1732,7 @@ namespace WindowsFormsApplication1
             // rawData is sized from the largest DATA_DEPTH of all channels.
             int[,] rawData = new int[NUMBER_OF_CHANNELS, maxPastSamples];
             bool[] haveHistory = new bool[NUMBER_OF_CHANNELS];
-            string[] invalidDataSubstr = new string[NUMBER_OF_CHANNELS];
+            string[] displayText = new string[NUMBER_OF_CHANNELS];
 
             foreach (int ch in boardChannels) {
                 int depth = Convert.ToInt32(chL[ch, (int)channelLabelPositions.DATA_DEPTH]);
@@ -1883,7 +1883,7 @@ namespace WindowsFormsApplication1
                                     MessageBox.Show("::Trace:: Channel " + (ch + 1).ToString() + " bad code " + value.ToString() + " not in range ");
                                 }
                                 if (errorCount[ch] > Convert.ToInt32(chL[ch, (int)channelLabelPositions.RED_LED_DELAY])) {
-                                    invalidDataSubstr[ch] = ". . .";
+                                    displayText[ch] = ". . .";
                                 }
                                 switch (ch) {
                                     case 1:
@@ -1972,18 +1972,17 @@ namespace WindowsFormsApplication1
                                         MessageBox.Show("::Trace:: Channel " + (ch + 1).ToString() + " averaged ch value " + chCode.ToString());
                                     }
                                 }
-                                // The Vref variable holds a bit count, the selected
-                                // RESOLUTION_VALUE. Vdiv is 2 to that power, and the low
-                                // ADC_RESOLUTION - RESOLUTION_VALUE bits are discarded. For
-                                // example, 16 and 12 bits shift 40000 right by 4 to 2500, against
-                                // a full scale of 4096.
-                                int refCode = (chL[ch, (int)channelLabelPositions.USE_REFERENCE_ADC_RESOLUTION].ToLower() == true.ToString().ToLower()) ? refCh : ch;
-                                int Vref = Convert.ToInt32(chL[refCode, (int)channelLabelPositions.RESOLUTION_VALUE]);
-                                int Vdiv = 1 << Vref;
+                                // resolutionBits is the selected RESOLUTION_VALUE, and fullScale
+                                // is 2 to that power. The low ADC_RESOLUTION - RESOLUTION_VALUE
+                                // bits are discarded. For example, 16 and 12 bits shift 40000
+                                // right by 4 to 2500, against a full scale of 4096.
+                                int resolutionCh = (chL[ch, (int)channelLabelPositions.USE_REFERENCE_ADC_RESOLUTION].ToLower() == true.ToString().ToLower()) ? refCh : ch;
+                                int resolutionBits = Convert.ToInt32(chL[resolutionCh, (int)channelLabelPositions.RESOLUTION_VALUE]);
+                                int fullScale = 1 << resolutionBits;
                                 int adcDiscard = 0, resValue;
-                                if (chL[refCode, (int)channelLabelPositions.ADC_RESOLUTION] != "" &&
-                                    a2i(chL[refCode, (int)channelLabelPositions.ADC_RESOLUTION], out resValue, channelLabelPositions.ADC_RESOLUTION.ToString())) {
-                                    adcDiscard = resValue - Vref;
+                                if (chL[resolutionCh, (int)channelLabelPositions.ADC_RESOLUTION] != "" &&
+                                    a2i(chL[resolutionCh, (int)channelLabelPositions.ADC_RESOLUTION], out resValue, channelLabelPositions.ADC_RESOLUTION.ToString())) {
+                                    adcDiscard = resValue - resolutionBits;
                                 }
                                 // A selected resolution above ADC_RESOLUTION ends the process.
                                 if (adcDiscard < 0) {
@@ -2001,51 +2000,51 @@ namespace WindowsFormsApplication1
                                 chCode >>= adcDiscard;
 
                                 if (chL[ch, (int)channelLabelPositions.DISPLAY_VALUE_TYPE].ToLower() == displayValueTypes.chCode.ToString().ToLower()) {
-                                    invalidDataSubstr[ch] = chCode.ToString("D");
+                                    displayText[ch] = chCode.ToString("D");
                                 }
 
                                 int diffSglRef = (chL[ch, (int)channelLabelPositions.USE_REFERENCE_DIFF_SGL].ToLower() == true.ToString().ToLower()) ? refCh : ch;
 
                                 // Differential inputs double the span, so the factor is 2.
-                                int Vdocr = (chL[diffSglRef, (int)channelLabelPositions.DIFFERENTIAL].ToLower() == true.ToString().ToLower()) ? 2 : 1;
+                                int spanFactor = (chL[diffSglRef, (int)channelLabelPositions.DIFFERENTIAL].ToLower() == true.ToString().ToLower()) ? 2 : 1;
 
-                                int offsetCode;
+                                int rThermCode;
                                 // IS_RTHERM subtracts the code from full scale in the divisor,
                                 // giving the ratio code / (2^bits - code). For example, 1024 of
                                 // 4096 gives 1/3.
                                 if (chL[ch, (int)channelLabelPositions.IS_RTHERM].ToLower() == true.ToString().ToLower()) {
-                                    offsetCode = chCode;
+                                    rThermCode = chCode;
                                 } else {
-                                    offsetCode = 0;
+                                    rThermCode = 0;
                                 }
-                                int vrefPin = (chL[ch, (int)channelLabelPositions.USE_REFERENCE_VREF].ToLower() == true.ToString().ToLower()) ? refCh : ch;
+                                int vrefCh = (chL[ch, (int)channelLabelPositions.USE_REFERENCE_VREF].ToLower() == true.ToString().ToLower()) ? refCh : ch;
 
-                                double vRefValue = Convert.ToDouble(chL[vrefPin, (int)channelLabelPositions.REFERENCE_VALUE]);
-                                double thouConversion = 1.0;
-                                int thouPin = (chL[ch, (int)channelLabelPositions.USE_REFERENCE_AMP_CONFIG].ToLower() == true.ToString().ToLower()) ? refCh : ch;
+                                double vRefValue = Convert.ToDouble(chL[vrefCh, (int)channelLabelPositions.REFERENCE_VALUE]);
+                                double ampOutMilliConversion = 1.0;
+                                int milliCh = (chL[ch, (int)channelLabelPositions.USE_REFERENCE_AMP_CONFIG].ToLower() == true.ToString().ToLower()) ? refCh : ch;
                                 // An empty AMP_OUT_MILLI_CONVERSION leaves the factor at 1.
-                                if (chL[thouPin, (int)channelLabelPositions.AMP_OUT_MILLI_CONVERSION] != "" &&
-                                        !a2f(chL[thouPin, (int)channelLabelPositions.AMP_OUT_MILLI_CONVERSION],
-                                        out thouConversion, channelLabelPositions.AMP_OUT_MILLI_CONVERSION.ToString())) {
-                                    MessageBox.Show("Error - Ignoring invalid " + channelLabelPositions.AMP_OUT_MILLI_CONVERSION + " value <" + chL[thouPin, (int)channelLabelPositions.AMP_OUT_MILLI_CONVERSION] + ">");
+                                if (chL[milliCh, (int)channelLabelPositions.AMP_OUT_MILLI_CONVERSION] != "" &&
+                                        !a2f(chL[milliCh, (int)channelLabelPositions.AMP_OUT_MILLI_CONVERSION],
+                                        out ampOutMilliConversion, channelLabelPositions.AMP_OUT_MILLI_CONVERSION.ToString())) {
+                                    MessageBox.Show("Error - Ignoring invalid " + channelLabelPositions.AMP_OUT_MILLI_CONVERSION + " value <" + chL[milliCh, (int)channelLabelPositions.AMP_OUT_MILLI_CONVERSION] + ">");
                                 }
-                                int sensitivityLevelPin = (chL[ch, (int)channelLabelPositions.USE_REFERENCE_LEVEL_SHIFT].ToLower() == true.ToString().ToLower()) ? refCh : ch;
+                                int levelShiftCh = (chL[ch, (int)channelLabelPositions.USE_REFERENCE_LEVEL_SHIFT].ToLower() == true.ToString().ToLower()) ? refCh : ch;
 
-                                double intLS;
+                                double levelShift;
                                 // An empty or non-numeric level shift or reference offset counts
                                 // as 0. Both come from the USE_REFERENCE_LEVEL_SHIFT channel.
-                                if (!a2f(chL[sensitivityLevelPin, (int)channelLabelPositions.LEVEL_SHIFT], out intLS,
+                                if (!a2f(chL[levelShiftCh, (int)channelLabelPositions.LEVEL_SHIFT], out levelShift,
                                     "Level shift should be numeric")) {
-                                    intLS = 0.0;
+                                    levelShift = 0.0;
                                 }
 
-                                double intRef;
-                                if (!a2f(chL[sensitivityLevelPin, (int)channelLabelPositions.REF_OFFSET_VALUE], out intRef, channelLabelPositions.REF_OFFSET_VALUE.ToString())) {
-                                    intRef = 0.0;
+                                double refOffset;
+                                if (!a2f(chL[levelShiftCh, (int)channelLabelPositions.REF_OFFSET_VALUE], out refOffset, channelLabelPositions.REF_OFFSET_VALUE.ToString())) {
+                                    refOffset = 0.0;
                                 }
 
                                 double rDivide = 1.0;
-                                int diffAmpRef = sensitivityLevelPin;
+                                int diffAmpRef = levelShiftCh;
                                 // The displayed channel's SET_RDIVIDE decides whether RDIVIDE
                                 // applies. diffAmpRef also selects whose AMP_CONFIG is tested
                                 // next; without SET_RDIVIDE it is the level shift channel.
@@ -2060,68 +2059,67 @@ namespace WindowsFormsApplication1
                                 // ampOut = code * reference * k * rDivide * milli / (2^bits -
                                 // RThermCode) + refOffset. For example, 2048 * 2.5 * 1 * 1 * 1000
                                 // / 4096 + 0 = 1250.
-                                double ampOut = (chCode * vRefValue * Vdocr * rDivide * thouConversion) / (Vdiv - (double)offsetCode) + intRef;
+                                double ampOut = (chCode * vRefValue * spanFactor * rDivide * ampOutMilliConversion) / (fullScale - (double)rThermCode) + refOffset;
 
                                 if (chL[ch, (int)channelLabelPositions.TRACE_COMPUTE].ToLower() == true.ToString().ToLower()) {
                                     MessageBox.Show("::Trace:: Channel " + (ch + 1).ToString() + " ampOut(" + ampOut.ToString() + ") = " +
-                                        "(chCode (" + chCode.ToString() + ") * Vref(" + vRefValue.ToString() + ") * k(" + Vdocr.ToString() + 
-                                        ") * rDivide(" + rDivide.ToString() + ") * milliConversion(" + thouConversion.ToString() + ") / (adcRes(" + Vdiv.ToString() + ") - RThermCode(" + offsetCode.ToString() + ")))" +
-                                        " + RefOffset(" + intRef.ToString() + ")");
+                                        "(chCode (" + chCode.ToString() + ") * Vref(" + vRefValue.ToString() + ") * k(" + spanFactor.ToString() + 
+                                        ") * rDivide(" + rDivide.ToString() + ") * milliConversion(" + ampOutMilliConversion.ToString() + ") / (adcRes(" + fullScale.ToString() + ") - RThermCode(" + rThermCode.ToString() + ")))" +
+                                        " + RefOffset(" + refOffset.ToString() + ")");
                                 }
                                 // AMP_CONFIG 1 subtracts the level shift from ampOut; 0 subtracts
                                 // it from ampIn further down. AMP_CONFIG must be numeric.
                                 if (Convert.ToInt32(chL[diffAmpRef, (int)channelLabelPositions.AMP_CONFIG]) == 1) {
-                                    ampOut -= intLS;
+                                    ampOut -= levelShift;
                                     if (chL[ch, (int)channelLabelPositions.TRACE_COMPUTE].ToLower() == true.ToString().ToLower()) {
                                         MessageBox.Show("::Trace:: Channel " + (ch + 1).ToString() +
-                                            " [Diff Amp] ampOut(" + ampOut.ToString() + ") -= Level Shift(" + intLS.ToString() + ")");
+                                            " [Diff Amp] ampOut(" + ampOut.ToString() + ") -= Level Shift(" + levelShift.ToString() + ")");
                                     }
                                 }
                                 if (chL[ch, (int)channelLabelPositions.DISPLAY_VALUE_TYPE].ToLower() == displayValueTypes.ampOut.ToString().ToLower()) {
-                                    invalidDataSubstr[ch] = ampOut.ToString("F" + chL[ch, (int)channelLabelPositions.DISPLAY_DIGITS]);
+                                    displayText[ch] = ampOut.ToString("F" + chL[ch, (int)channelLabelPositions.DISPLAY_DIGITS]);
                                 }
 
-                                // ampIn here is a channel index, the source of the gain.
-                                int ampIn = (chL[ch, (int)channelLabelPositions.USE_REFERENCE_GAIN].ToLower() == true.ToString().ToLower()) ? refCh : ch;
+                                int gainCh = (chL[ch, (int)channelLabelPositions.USE_REFERENCE_GAIN].ToLower() == true.ToString().ToLower()) ? refCh : ch;
 
-                                double intGain = Convert.ToDouble(chL[ampIn, (int)channelLabelPositions.GAIN_VALUE]);
+                                double gain = Convert.ToDouble(chL[gainCh, (int)channelLabelPositions.GAIN_VALUE]);
 
-                                int intRpy = (chL[ch, (int)channelLabelPositions.USE_REFERENCE_RPY].ToLower() == true.ToString().ToLower()) ? refCh : ch;
+                                int rpyCh = (chL[ch, (int)channelLabelPositions.USE_REFERENCE_RPY].ToLower() == true.ToString().ToLower()) ? refCh : ch;
                                 double Rp = 1.0;
                                 // RPY has to parse. On failure a2f leaves Rp at 0, and the
                                 // division below yields infinity or NaN.
-                                a2f(chL[intRpy, (int)channelLabelPositions.RPY], out Rp, "Responsivity Value");
+                                a2f(chL[rpyCh, (int)channelLabelPositions.RPY], out Rp, "Responsivity Value");
 
-                                int intRF = (chL[ch, (int)channelLabelPositions.USE_REFERENCE_RF].ToLower() == true.ToString().ToLower()) ? refCh : ch;
+                                int rfCh = (chL[ch, (int)channelLabelPositions.USE_REFERENCE_RF].ToLower() == true.ToString().ToLower()) ? refCh : ch;
 
-                                double RF = Convert.ToDouble(chL[intRF, (int)channelLabelPositions.RF]);
+                                double RF = Convert.ToDouble(chL[rfCh, (int)channelLabelPositions.RF]);
 
-                                int ampConfigPin = (chL[ch, (int)channelLabelPositions.USE_REFERENCE_AMP_CONFIG].ToLower() == true.ToString().ToLower()) ? refCh : ch;
+                                int ampConfigCh = (chL[ch, (int)channelLabelPositions.USE_REFERENCE_AMP_CONFIG].ToLower() == true.ToString().ToLower()) ? refCh : ch;
 
                                 double ampInMilliConversion = 1.0;
                                 if (chL[ch, (int)channelLabelPositions.AMP_IN_MILLI_CONVERSION] != "" &&
                                         !a2f(chL[ch, (int)channelLabelPositions.AMP_IN_MILLI_CONVERSION],
                                         out ampInMilliConversion, channelLabelPositions.AMP_IN_MILLI_CONVERSION.ToString())) {
-                                    MessageBox.Show("Error - Ignoring invalid " + channelLabelPositions.AMP_IN_MILLI_CONVERSION + " value <" + chL[ampConfigPin, (int)channelLabelPositions.AMP_IN_MILLI_CONVERSION] + ">");
+                                    MessageBox.Show("Error - Ignoring invalid " + channelLabelPositions.AMP_IN_MILLI_CONVERSION + " value <" + chL[ampConfigCh, (int)channelLabelPositions.AMP_IN_MILLI_CONVERSION] + ">");
                                 }
                                 // ampIn = ampOut / (gain * RF * Rpy * milli). For example, 1250 /
                                 // (100 * 1 * 1 * 1) = 12.5.
-                                double ampIn2 = (ampOut / (intGain * RF * Rp * ampInMilliConversion));
+                                double ampIn = (ampOut / (gain * RF * Rp * ampInMilliConversion));
                                 if (chL[ch, (int)channelLabelPositions.TRACE_COMPUTE].ToLower() == true.ToString().ToLower()) {
-                                    MessageBox.Show("::Trace:: Channel " + (ch + 1).ToString() + " ampIn(" + ampIn2.ToString() + ") = ampOut(" + ampOut.ToString() + ") / " +
-                                        "(ampGainValue(" + intGain.ToString() + ") * Rf(" + RF.ToString() + ") * Rpy(" + Rp.ToString() + ") * milliConversion(" + ampInMilliConversion.ToString() + "))");
+                                    MessageBox.Show("::Trace:: Channel " + (ch + 1).ToString() + " ampIn(" + ampIn.ToString() + ") = ampOut(" + ampOut.ToString() + ") / " +
+                                        "(ampGainValue(" + gain.ToString() + ") * Rf(" + RF.ToString() + ") * Rpy(" + Rp.ToString() + ") * milliConversion(" + ampInMilliConversion.ToString() + "))");
                                 }
                                 int ampConfiguration = (chL[ch, (int)channelLabelPositions.USE_REFERENCE_AMP_CONFIG] == true.ToString().ToLower()) ? refCh : ch;
 
                                 if (Convert.ToInt32(chL[ampConfiguration, (int)channelLabelPositions.AMP_CONFIG]) == 0) {
-                                    ampIn2 -= intLS;
+                                    ampIn -= levelShift;
                                     if (chL[ch, (int)channelLabelPositions.TRACE_COMPUTE].ToLower() == true.ToString().ToLower()) {
-                                        MessageBox.Show("::Trace:: Channel " + (ch + 1).ToString() + " [NonInv Amp] ampIn(" + ampIn2.ToString() + ") -= Level Shift(" + intLS.ToString() + ")");
+                                        MessageBox.Show("::Trace:: Channel " + (ch + 1).ToString() + " [NonInv Amp] ampIn(" + ampIn.ToString() + ") -= Level Shift(" + levelShift.ToString() + ")");
                                     }
                                 }
 
                                 if (chL[ch, (int)channelLabelPositions.DISPLAY_VALUE_TYPE].ToLower() == displayValueTypes.ampIn.ToString().ToLower()) {
-                                    invalidDataSubstr[ch] = ampIn2.ToString("F" + chL[ch, (int)channelLabelPositions.DISPLAY_DIGITS]);
+                                    displayText[ch] = ampIn.ToString("F" + chL[ch, (int)channelLabelPositions.DISPLAY_DIGITS]);
                                 }
 
                                 // In Units mode with sensorIn, the first of these applies:
@@ -2133,7 +2131,7 @@ namespace WindowsFormsApplication1
                                         if (chL[ch, (int)channelLabelPositions.USE_PIN].ToLower() == true.ToString().ToLower()) {
                                             int sensorCh = (chL[ch, (int)channelLabelPositions.USE_REFERENCE_PIN].ToLower() == true.ToString().ToLower()) ? refCh : ch;
 
-                                            double sensorIn = ampIn2;
+                                            double sensorIn = ampIn;
 
                                             // PIN_FACTOR * log10(ampIn / PIN). For example, 10 *
                                             // log10(2 / 1) = 3.01. A zero ratio gives -Infinity
@@ -2143,13 +2141,13 @@ namespace WindowsFormsApplication1
                                                 MessageBox.Show("::Trace:: Channel " + (ch + 1).ToString() + "sensorIn(" + sensorInR.ToString() + ") = " +
                                                 chL[sensorCh, (int)channelLabelPositions.PIN_FACTOR] + " * log(refAmpIn(" + sensorIn.ToString() + ") / Pin(" + chL[sensorCh, (int)channelLabelPositions.PIN] + "))");
                                             }
-                                            invalidDataSubstr[ch] = sensorInR.ToString("F" + chL[ch, (int)channelLabelPositions.DISPLAY_DIGITS]);
+                                            displayText[ch] = sensorInR.ToString("F" + chL[ch, (int)channelLabelPositions.DISPLAY_DIGITS]);
                                         }
                                         else if (chL[ch, (int)channelLabelPositions.LOOKUP].ToLower() == true.ToString().ToLower()) {
-                                            double sensorIn = lookupChTable(ch, ampIn2);
+                                            double sensorIn = lookupChTable(ch, ampIn);
 
                                             if (chL[ch, (int)channelLabelPositions.TRACE_COMPUTE].ToLower() == true.ToString().ToLower()) {
-                                                MessageBox.Show("::Trace:: Channel " + (ch + 1).ToString() + " sensorIn(" + sensorIn.ToString() + ") = lookupChTable(ch,ampIn(" + ampIn2.ToString() + "))");
+                                                MessageBox.Show("::Trace:: Channel " + (ch + 1).ToString() + " sensorIn(" + sensorIn.ToString() + ") = lookupChTable(ch,ampIn(" + ampIn.ToString() + "))");
                                             }
                                             // CHANNEL_SENSOR keeps the value before the offset is
                                             // added. Channels are processed in index order. An
@@ -2158,22 +2156,22 @@ namespace WindowsFormsApplication1
                                             // higher-numbered channel from the previous pass.
                                             chL[ch, (int)channelLabelPositions.CHANNEL_SENSOR] = sensorIn.ToString();
                                             if (chL[ch, (int)channelLabelPositions.ADD_CHANNEL_OFFSET].ToLower() == true.ToString().ToLower()) {
-                                                double totalLag = Convert.ToDouble(chL[refCh, (int)channelLabelPositions.CHANNEL_SENSOR]);
-                                                sensorIn += totalLag;
+                                                double channelOffset = Convert.ToDouble(chL[refCh, (int)channelLabelPositions.CHANNEL_SENSOR]);
+                                                sensorIn += channelOffset;
                                                 if (chL[ch, (int)channelLabelPositions.TRACE_COMPUTE].ToLower() == true.ToString().ToLower()) {
-                                                    MessageBox.Show("::Trace:: Channel " + (ch + 1).ToString() + " thermocouple sensorIn(" + sensorIn.ToString() + ") += ch[" + (refCh + 1).ToString() + "] offset(" + totalLag.ToString() + ")");
+                                                    MessageBox.Show("::Trace:: Channel " + (ch + 1).ToString() + " thermocouple sensorIn(" + sensorIn.ToString() + ") += ch[" + (refCh + 1).ToString() + "] offset(" + channelOffset.ToString() + ")");
                                                 }
                                             }
                                             // Display value = sensorIn * LINEAR_FACTOR +
                                             // LINEAR_SHIFT. For example, 25 * 1.8 + 32 = 77. Both
                                             // tokens must be numeric.
-                                            double sensorVal1 = sensorIn * Convert.ToDouble(chL[ch, (int)channelLabelPositions.LINEAR_FACTOR]) + Convert.ToDouble(chL[ch, (int)channelLabelPositions.LINEAR_SHIFT]);
+                                            double displayValue = sensorIn * Convert.ToDouble(chL[ch, (int)channelLabelPositions.LINEAR_FACTOR]) + Convert.ToDouble(chL[ch, (int)channelLabelPositions.LINEAR_SHIFT]);
                                             if (chL[ch, (int)channelLabelPositions.TRACE_COMPUTE].ToLower() == true.ToString().ToLower()) {
-                                                MessageBox.Show("::Trace:: Channel " + (ch + 1).ToString() + " display_value(" + sensorVal1.ToString() + ") = " +
+                                                MessageBox.Show("::Trace:: Channel " + (ch + 1).ToString() + " display_value(" + displayValue.ToString() + ") = " +
                                                 "sensorIn(" + sensorIn.ToString() + ") * factor(" + chL[ch, (int)channelLabelPositions.LINEAR_FACTOR] +
                                                 ") + skew(" + chL[ch, (int)channelLabelPositions.LINEAR_SHIFT] + ")");
                                             }
-                                            invalidDataSubstr[ch] = sensorVal1.ToString("F" + chL[ch, (int)channelLabelPositions.DISPLAY_DIGITS]);
+                                            displayText[ch] = displayValue.ToString("F" + chL[ch, (int)channelLabelPositions.DISPLAY_DIGITS]);
                                         } else if (chL[ch, (int)channelLabelPositions.IS_CALIBRATED].ToLower() == true.ToString().ToLower()) {
                                             double sensorIn;
                                             if (chL[ch, (int)channelLabelPositions.COMPUTATION_TYPE] == computationType.endpoint.ToString()) {
@@ -2187,25 +2185,25 @@ namespace WindowsFormsApplication1
                                                         chL[ch, (int)channelLabelPositions.CALIBRATION_INTERCEPT] + ")");
                                                 }
                                             } else {
-                                                int sensorAmpIn = (chL[ch, (int)channelLabelPositions.USE_REFERENCE_SENSITIVITY] == true.ToString().ToLower()) ? refCh : ch;
+                                                int sensitivityCh = (chL[ch, (int)channelLabelPositions.USE_REFERENCE_SENSITIVITY] == true.ToString().ToLower()) ? refCh : ch;
                                                 // Sensitivity computation; for example, 12.5 / 2.5 =
                                                 // 5.
-                                                sensorIn = ampIn2 / Convert.ToDouble(chL[sensorAmpIn, (int)channelLabelPositions.SENSITIVITY_VALUE]);
+                                                sensorIn = ampIn / Convert.ToDouble(chL[sensitivityCh, (int)channelLabelPositions.SENSITIVITY_VALUE]);
                                                 if (chL[ch, (int)channelLabelPositions.TRACE_COMPUTE].ToLower() == true.ToString().ToLower()) {
-                                                    MessageBox.Show("::Trace:: Channel " + (ch + 1).ToString() + " sensorIn(" + sensorIn.ToString() + ") = ampIn(" + ampIn2.ToString() + ") / Sensitivity(" +
-                                                        chL[sensorAmpIn, (int)channelLabelPositions.SENSITIVITY_VALUE] + ")");
+                                                    MessageBox.Show("::Trace:: Channel " + (ch + 1).ToString() + " sensorIn(" + sensorIn.ToString() + ") = ampIn(" + ampIn.ToString() + ") / Sensitivity(" +
+                                                        chL[sensitivityCh, (int)channelLabelPositions.SENSITIVITY_VALUE] + ")");
                                                 }
                                             }
                                             chL[ch, (int)channelLabelPositions.CHANNEL_SENSOR] = sensorIn.ToString();
-                                            double sensorVal1 = sensorIn * Convert.ToDouble(chL[ch, (int)channelLabelPositions.LINEAR_FACTOR]) + Convert.ToDouble(chL[ch, (int)channelLabelPositions.LINEAR_SHIFT]);
+                                            double displayValue = sensorIn * Convert.ToDouble(chL[ch, (int)channelLabelPositions.LINEAR_FACTOR]) + Convert.ToDouble(chL[ch, (int)channelLabelPositions.LINEAR_SHIFT]);
                                             if (chL[ch, (int)channelLabelPositions.TRACE_COMPUTE].ToLower() == true.ToString().ToLower()) {
-                                                MessageBox.Show("::Trace:: Channel " + (ch + 1).ToString() + " display_value(" + sensorVal1.ToString() + ") = " +
+                                                MessageBox.Show("::Trace:: Channel " + (ch + 1).ToString() + " display_value(" + displayValue.ToString() + ") = " +
                                                 "sensorIn(" + sensorIn.ToString() + ") * factor(" + chL[ch, (int)channelLabelPositions.LINEAR_FACTOR] +
                                                 ") + skew(" + chL[ch, (int)channelLabelPositions.LINEAR_SHIFT] + ")");
                                             }
-                                            invalidDataSubstr[ch] = sensorVal1.ToString("F" + chL[ch, (int)channelLabelPositions.DISPLAY_DIGITS]);
+                                            displayText[ch] = displayValue.ToString("F" + chL[ch, (int)channelLabelPositions.DISPLAY_DIGITS]);
                                         } else {
-                                            invalidDataSubstr[ch] = "Invalid";
+                                            displayText[ch] = "Invalid";
                                         }
                                     }
                                 }
@@ -2214,14 +2212,14 @@ namespace WindowsFormsApplication1
                                     // otherwise.
                                     if (chL[ch, (int)channelLabelPositions.DISPLAY_MV_AMPIN] != null &&
                                         chL[ch, (int)channelLabelPositions.DISPLAY_MV_AMPIN].ToLower() == true.ToString().ToLower()) {
-                                        invalidDataSubstr[ch] = ampIn2.ToString("F" + chL[ch, (int)channelLabelPositions.DISPLAY_DIGITS]);
+                                        displayText[ch] = ampIn.ToString("F" + chL[ch, (int)channelLabelPositions.DISPLAY_DIGITS]);
                                     }
                                     else {
-                                        invalidDataSubstr[ch] = ampOut.ToString("F" + chL[ch, (int)channelLabelPositions.DISPLAY_DIGITS]);
+                                        displayText[ch] = ampOut.ToString("F" + chL[ch, (int)channelLabelPositions.DISPLAY_DIGITS]);
                                     }
                                 }
                                 else {
-                                    invalidDataSubstr[ch] = chCode.ToString("D");
+                                    displayText[ch] = chCode.ToString("D");
                                 }
                             }
                             // For recorded text, chMData gets the bare value and the per-channel
@@ -2229,7 +2227,7 @@ namespace WindowsFormsApplication1
                             // text, as it records no code, so each text stays beside its code.
                             if (errorCount[ch] == 0 && chL[ch, (int)channelLabelPositions.RECORD].ToLower() == true.ToString().ToLower() &&
                                 chL[ch, (int)channelLabelPositions.DISPLAY_MODE].ToLower() != displayModes.Code.ToString().ToLower()) {
-                                string itemString = invalidDataSubstr[ch];
+                                string itemString = displayText[ch];
 
                                 if (chL[ch, (int)channelLabelPositions.DISPLAY_MODE].ToLower() == displayModes.mV.ToString().ToLower()) {
                                     itemString += (" " + displayModes.mV.ToString());
@@ -2247,7 +2245,7 @@ namespace WindowsFormsApplication1
                                     itemString += (" " + unitString);
                                 }
 
-                                chMData.Add(invalidDataSubstr[ch]);
+                                chMData.Add(displayText[ch]);
                                 switch (ch)
                                 {
                                     case 1:
@@ -2265,13 +2263,13 @@ namespace WindowsFormsApplication1
                                 }
                             }
                             // Shown on every pass, including after an out-of-range sample.
-                            SetText(ch, invalidDataSubstr[ch], Led);
+                            SetText(ch, displayText[ch], Led);
                             // recordChannel counts passes, not stored samples, so out-of-range
                             // passes also use up RECORD_DEPTH.
                             if (chL[ch, (int)channelLabelPositions.RECORD].ToLower() == true.ToString().ToLower() && 
                                 chL[ch, (int)channelLabelPositions.MEASURE].ToLower() == true.ToString().ToLower()) {
                                     // record down the logged data
-                                recordChannel(ch, value, invalidDataSubstr[ch]);
+                                recordChannel(ch, value, displayText[ch]);
                             }
                         }
                         else {
