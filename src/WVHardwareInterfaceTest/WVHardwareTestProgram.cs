@@ -14,23 +14,23 @@ namespace WVHardwareInterfaceTest
 		/// Prints every board in list order, each followed by all of its devices. An empty board
 		/// list prints nothing.
 		/// </summary>
-		public static void DumpBoardInfo(WaveVisionHardwareInterface.THardwareInterface HWInfo)
+		public static void DumpBoardInfo(THardwareInterface HWInfo)
 		{
 			List<THardwareInterface.TBoardInfo> boardInfo = HWInfo.HardwareInfo.BoardInfo;
 			for (int i = 0; i < boardInfo.Count; i++)
 			{
-				THardwareInterface.TBoardInfo tBoardInfo = boardInfo[i];
-				Console.WriteLine("Board Name:   {0}", tBoardInfo.Name);
-				Console.WriteLine("Board Index:  {0}", tBoardInfo.Index);
-				Console.WriteLine("FW Version:   {0}.{1}.{2}.{3}", new object[] { tBoardInfo.FirmwareVersion.MajorVersion, tBoardInfo.FirmwareVersion.MinorVersion, tBoardInfo.FirmwareVersion.Release, tBoardInfo.FirmwareVersion.Build });
-				Console.WriteLine("FPGA Version: {0}.{1}.{2}.{3}", new object[] { tBoardInfo.FPGAVersion.MajorVersion, tBoardInfo.FPGAVersion.MinorVersion, tBoardInfo.FPGAVersion.Release, tBoardInfo.FPGAVersion.Build });
-				Console.WriteLine("Device Count: {0}", tBoardInfo.DeviceInfo.Count);
-				for (int j = 0; j < tBoardInfo.DeviceInfo.Count; j++)
+				THardwareInterface.TBoardInfo board = boardInfo[i];
+				Console.WriteLine("Board Name:   {0}", board.Name);
+				Console.WriteLine("Board Index:  {0}", board.Index);
+				Console.WriteLine("FW Version:   {0}.{1}.{2}.{3}", board.FirmwareVersion.MajorVersion, board.FirmwareVersion.MinorVersion, board.FirmwareVersion.Release, board.FirmwareVersion.Build);
+				Console.WriteLine("FPGA Version: {0}.{1}.{2}.{3}", board.FPGAVersion.MajorVersion, board.FPGAVersion.MinorVersion, board.FPGAVersion.Release, board.FPGAVersion.Build);
+				Console.WriteLine("Device Count: {0}", board.DeviceInfo.Count);
+				for (int j = 0; j < board.DeviceInfo.Count; j++)
 				{
-					THardwareInterface.TDeviceInfo deviceInfo = tBoardInfo.DeviceInfo[j];
+					THardwareInterface.TDeviceInfo deviceInfo = board.DeviceInfo[j];
 					// A list indexer cannot be passed by ref, so the element goes through a local
 					// first.
-					WVHardwareTestProgram.DumpDeviceInfo(ref deviceInfo);
+					DumpDeviceInfo(ref deviceInfo);
 				}
 				Console.WriteLine("------------ End of Board ------------");
 			}
@@ -49,26 +49,26 @@ namespace WVHardwareInterfaceTest
 			Console.WriteLine("   Device Type:   {0}", (Info.Type == THardwareInterface.THWType.ADC ? "ADC" : "DAC"));
 			Console.WriteLine("   FPGA Temp:     {0}", (Info.FPGATemp ? "Yes" : "No"));
 			Console.WriteLine("   Device Temp:   {0}", (Info.DeviceTemp ? "Yes" : "No"));
-			Console.WriteLine("   DUT Version:   {0}.{1}.{2}.{3}", new object[] { Info.DUTVersion.MajorVersion, Info.DUTVersion.MinorVersion, Info.DUTVersion.Release, Info.DUTVersion.Build });
+			Console.WriteLine("   DUT Version:   {0}.{1}.{2}.{3}", Info.DUTVersion.MajorVersion, Info.DUTVersion.MinorVersion, Info.DUTVersion.Release, Info.DUTVersion.Build);
 			Console.WriteLine("   Sample Width:  {0}", Info.SampleWidth);
 			Console.WriteLine("   Channel Count: {0}", Info.ChannelInfo.Count);
 			for (int i = 0; i < Info.ChannelInfo.Count; i++)
 			{
 				THardwareInterface.TChannelInfo channelInfo = Info.ChannelInfo[i];
-				WVHardwareTestProgram.DumpChannelInfo(ref channelInfo);
+				DumpChannelInfo(ref channelInfo);
 			}
 			// Only the block that matches the device type is printed; the other one is never read.
 			if (Info.Type == THardwareInterface.THWType.ADC)
 			{
-				WVHardwareTestProgram.DumpADCInfo(ref Info.ADCInfo);
+				DumpADCInfo(ref Info.ADCInfo);
 			}
 			else
 			{
-				WVHardwareTestProgram.DumpDACInfo(ref Info.DACInfo);
+				DumpDACInfo(ref Info.DACInfo);
 			}
 			foreach (THardwareInterface.TRegisterTabObject registerTabObject in Info.RegisterTabObjects)
 			{
-				WVHardwareTestProgram.DumpTabObject(registerTabObject);
+				DumpTabObject(registerTabObject);
 			}
 			Console.WriteLine("------------ End of Device ------------");
 		}
@@ -114,7 +114,7 @@ namespace WVHardwareInterfaceTest
 			Console.WriteLine("Buffer Size:        {0}", BufferSize);
 			Console.WriteLine("Channel Data Index: {0}", Info.ChannelDataIndex);
 			// Only the value 1 counts as enabled; every other value prints No.
-			Console.WriteLine("Histogram Enabled:  {0}", (Info.HistogramEnable == 1u ? "Yes" : "No"));
+			Console.WriteLine("Histogram Enabled:  {0}", (Info.HistogramEnable == 1 ? "Yes" : "No"));
 			Console.WriteLine("Histogram Max Bin:  {0}", Info.HistogramMaxBin);
 			Console.WriteLine("Data Format:        {0} ({1})", Info.DataFormat, (Info.DataFormat == THardwareInterface.WvDataFormat.WvBinaryFormat ? "Binary" : (Info.DataFormat == THardwareInterface.WvDataFormat.WvOffsetBinaryFormat ? "Offset Binary" : "Two's Complement")));
 			Console.WriteLine("Tot_num_acqs:       {0}", Info.tot_num_acqs);
@@ -132,7 +132,7 @@ namespace WVHardwareInterfaceTest
 				// Checks that each register's back reference points to the tab that holds it,
 				// using the type's own Equals.
 				Console.WriteLine("   Tab ptr correct: {0}", (registerObject.TabObject.Equals(Tab) ? "True" : "False"));
-				WVHardwareTestProgram.DumpRegisterObject(ref registerObject);
+				DumpRegisterObject(ref registerObject);
 				if (i < Tab.RegisterObjects.Count)
 				{
 					Console.WriteLine("---------- End Control ----------");
@@ -145,7 +145,7 @@ namespace WVHardwareInterfaceTest
 		{
 			THardwareInterface.TControlDefinition control = Register.Control;
 			Console.WriteLine("   ControlIndex:    {0}", Register.ControlIndex);
-			WVHardwareTestProgram.DumpControlDefinition(ref control);
+			DumpControlDefinition(ref control);
 		}
 
 		private static void DumpControlDefinition(ref THardwareInterface.TControlDefinition ControlDef)
@@ -156,47 +156,47 @@ namespace WVHardwareInterfaceTest
 			{
 				case THardwareInterface.TControlType.NumericEdit:
 				{
-					WVHardwareTestProgram.DumpNumericEdit(ref ControlDef.NumericEdit);
+					DumpNumericEdit(ref ControlDef.NumericEdit);
 					return;
 				}
 				case THardwareInterface.TControlType.SpinEdit:
 				{
-					WVHardwareTestProgram.DumpSpinEdit(ref ControlDef.SpinEdit);
+					DumpSpinEdit(ref ControlDef.SpinEdit);
 					return;
 				}
 				case THardwareInterface.TControlType.ComboBox:
 				{
-					WVHardwareTestProgram.DumpComboBox(ref ControlDef.ComboBox);
+					DumpComboBox(ref ControlDef.ComboBox);
 					return;
 				}
 				case THardwareInterface.TControlType.Button:
 				{
-					WVHardwareTestProgram.DumpButton(ref ControlDef.Button);
+					DumpButton(ref ControlDef.Button);
 					return;
 				}
 				case THardwareInterface.TControlType.Text:
 				{
-					WVHardwareTestProgram.DumpText(ref ControlDef.Text);
+					DumpText(ref ControlDef.Text);
 					return;
 				}
 				case THardwareInterface.TControlType.Checkbox:
 				{
-					WVHardwareTestProgram.DumpCheckBox(ref ControlDef.CheckBox);
+					DumpCheckBox(ref ControlDef.CheckBox);
 					return;
 				}
 				case THardwareInterface.TControlType.RadioButton:
 				{
-					WVHardwareTestProgram.DumpRadioButton(ref ControlDef.RadioButton);
+					DumpRadioButton(ref ControlDef.RadioButton);
 					return;
 				}
 				case THardwareInterface.TControlType.Level1Register:
 				{
-					WVHardwareTestProgram.DumpLevel1Register(ref ControlDef.Level1Register);
+					DumpLevel1Register(ref ControlDef.Level1Register);
 					return;
 				}
 				case THardwareInterface.TControlType.Slider:
 				{
-					WVHardwareTestProgram.DumpSlider(ref ControlDef.Slider);
+					DumpSlider(ref ControlDef.Slider);
 					return;
 				}
 			}
@@ -248,7 +248,7 @@ namespace WVHardwareInterfaceTest
 			Console.WriteLine("       Selected:    {0}", Def.ItemSelected);
 			// The loop is bounded by ItemCount, not by the lengths of ItemList and Values. Both
 			// must hold at least ItemCount entries or the indexing fails.
-			for (uint i = 0u; i < Def.ItemCount; i += 1u)
+			for (uint i = 0; i < Def.ItemCount; i++)
 			{
 				Console.WriteLine("       Item {0}:", i);
 				Console.WriteLine("          Caption: {0}", Def.ItemList[i]);
@@ -324,12 +324,12 @@ namespace WVHardwareInterfaceTest
 		/// <summary>
 		/// Returns the binary text of Value, left-padded with zeros to Width. For example, 5 with
 		/// Width 8 gives 00000101. Width never truncates: 300 with Width 8 stays 100101100.
-		/// Widening through ulong to long keeps values with the top bit set positive, so they print
-		/// as 32 digits with no sign.
+		/// Widening to long keeps values with the top bit set positive, so they print as 32 digits
+		/// with no sign.
 		/// </summary>
 		private static string UIntToBinaryString(uint Value, int Width)
 		{
-			return Convert.ToString((long)((ulong)Value), 2).PadLeft(Width, '0');
+			return Convert.ToString((long)Value, 2).PadLeft(Width, '0');
 		}
 	}
 }
