@@ -213,7 +213,7 @@ namespace WindowsFormsApplication1
         /// Pairs the typed entry with a fresh ADC reading. inputOne says whether point 1 is already
         /// held for this round.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void calibrateCaptureInput_Click(object sender, EventArgs e)
         {
             double d;                    // user entry in user units
             
@@ -469,7 +469,7 @@ namespace WindowsFormsApplication1
             this.calibrateCaptureInput.TabIndex = 1;
             this.calibrateCaptureInput.Text = "Capture Reference Point";
             this.calibrateCaptureInput.UseVisualStyleBackColor = true;
-            this.calibrateCaptureInput.Click += new System.EventHandler(this.button1_Click);
+            this.calibrateCaptureInput.Click += new System.EventHandler(this.calibrateCaptureInput_Click);
             // 
             // channelIndicator
             // 

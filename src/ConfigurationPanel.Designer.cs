@@ -167,7 +167,7 @@ namespace WindowsFormsApplication1
             this.selectLookup.TabStop = true;
             this.selectLookup.Text = "Theoretical";
             this.selectLookup.UseVisualStyleBackColor = true;
-            this.selectLookup.CheckedChanged += new System.EventHandler(this.lookupTable_CheckedChanged);
+            this.selectLookup.CheckedChanged += new System.EventHandler(this.selectLookup_CheckedChanged);
             // 
             // selectCompute
             // 

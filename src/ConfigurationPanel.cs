@@ -126,7 +126,7 @@ namespace WindowsFormsApplication1
             this.parentPanel.chL[parentPanel.getDisplayChannelNumber(), (int)bridgeSensorPanel.channelLabelPositions.LOOKUP] = "false";
         }
 
-        private void lookupTable_CheckedChanged(object sender, EventArgs e)
+        private void selectLookup_CheckedChanged(object sender, EventArgs e)
         {
             this.parentPanel.chL[parentPanel.getDisplayChannelNumber(), (int)bridgeSensorPanel.channelLabelPositions.LOOKUP] = "true";
         }

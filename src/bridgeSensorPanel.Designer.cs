@@ -800,7 +800,7 @@ namespace WindowsFormsApplication1
             this.diffSelectionButton.Text = "diff";
             this.diffSelectionButton.UseVisualStyleBackColor = true;
             this.diffSelectionButton.Visible = false;
-            this.diffSelectionButton.CheckedChanged += new System.EventHandler(this.radioButton2_CheckedChanged);
+            this.diffSelectionButton.CheckedChanged += new System.EventHandler(this.diffSelectionButton_CheckedChanged);
             // 
             // sglEndSelectionButton
             // 
@@ -814,7 +814,7 @@ namespace WindowsFormsApplication1
             this.sglEndSelectionButton.Text = "sgl";
             this.sglEndSelectionButton.UseVisualStyleBackColor = true;
             this.sglEndSelectionButton.Visible = false;
-            this.sglEndSelectionButton.CheckedChanged += new System.EventHandler(this.radioButton1_CheckedChanged);
+            this.sglEndSelectionButton.CheckedChanged += new System.EventHandler(this.sglEndSelectionButton_CheckedChanged);
             // 
             // resolutionUnits
             // 

@@ -3159,12 +3159,12 @@ namespace WindowsFormsApplication1
             chL[dispCh, (int)channelLabelPositions.LOOKUP] = true.ToString().ToLower();
         }
 
-        private void radioButton2_CheckedChanged(object sender, EventArgs e)
+        private void diffSelectionButton_CheckedChanged(object sender, EventArgs e)
         {
             chL[dispCh, (int)channelLabelPositions.DIFFERENTIAL] = true.ToString().ToLower();
         }
 
-        private void radioButton1_CheckedChanged(object sender, EventArgs e)
+        private void sglEndSelectionButton_CheckedChanged(object sender, EventArgs e)
         {
             chL[dispCh, (int)channelLabelPositions.DIFFERENTIAL] = false.ToString().ToLower();
         }
